@@ -30,7 +30,7 @@ namespace PtzControllerV4
                 regInfo.Volume = ALDERELLib.MachineInfo.GetVolumeSerial("");
                 regInfo.MacAddress = ALDERELLib.MachineInfo.GetMACAddress();
                 regInfo.CpuId = ALDERELLib.MachineInfo.GetCPUId();
-                regInfo.Build = Alderel.Share.HelpFunction.GetBuildVersion();
+                regInfo.Build = Misc.Helper.GetBuildVersion();
                 regInfo.AssemblyName = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
                 regInfo.AppID = AppID;
                 regInfo.Key = code;
@@ -63,7 +63,7 @@ namespace PtzControllerV4
             installInfo.Volume = ALDERELLib.MachineInfo.GetVolumeSerial("");
             installInfo.MacAddress = ALDERELLib.MachineInfo.GetMACAddress();
             installInfo.CpuId = ALDERELLib.MachineInfo.GetCPUId();
-            installInfo.Build = Alderel.Share.HelpFunction.GetBuildVersion();
+            installInfo.Build = Misc.Helper.GetBuildVersion();
             installInfo.AssemblyName = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
             installInfo.AppID = AppID;
             installInfo.OS = System.Environment.OSVersion.ToString();

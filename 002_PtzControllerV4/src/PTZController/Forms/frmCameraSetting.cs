@@ -68,7 +68,7 @@ namespace PTZController.Forms
         private void DoSave()
         {
             this.Setting.Name = this.editName.Text;
-            this.Setting.Type = Camera.CameraType.Analog;
+            this.Setting.Type = this.radNetwork.Checked ? Camera.CameraType.Network : Camera.CameraType.Analog;
             this.Setting.Comment = this.editComments.Text;
 
             this.Setting.Protocol = this.comboProtocol.Text;
@@ -81,6 +81,13 @@ namespace PTZController.Forms
             this.Setting.ReversePan = this.chkPan.Checked;
             this.Setting.ReverseTilt = this.chkTilt.Checked;
             this.Setting.UseGoTo = this.chkUseGoTo.Checked;
+
+            this.Setting.CgiProtocol = this.cmbNetProtocol.Text;
+            this.Setting.CgiIp = this.txtNetIp.Text;
+            this.Setting.CgiPort = int.Parse(this.txtNetPort.Text);
+            this.Setting.CgiAuth = (Camera.AuthenticationType)this.cmbNetAuth.SelectedIndex;
+            this.Setting.CgiUser = this.txtNetUser.Text;
+            this.Setting.CgiPwd = this.txtNetPwd.Text;
         }
 
         #region event handlers

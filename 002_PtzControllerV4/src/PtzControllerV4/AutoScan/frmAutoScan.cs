@@ -99,7 +99,7 @@ namespace PtzControllerV4.AutoScan
             {
                 track.IsValid = false;
 
-                if (track.ScanMode == ScanMode.Manual)
+                if (track.ScanMode == ScanMode.autoPan)
                 {
                     Camera camera = null;
 
@@ -266,7 +266,7 @@ namespace PtzControllerV4.AutoScan
 
             // In Manual mode the auto-pan camera's name is put in front of the info. If the camera
             // is not found, the info is shown alone.
-            if (track.ScanMode == ScanMode.Manual)
+            if (track.ScanMode == ScanMode.autoPan)
             {
                 Camera camera = Cameras.Find(
                     delegate(Camera c)
@@ -313,7 +313,7 @@ namespace PtzControllerV4.AutoScan
                 return;
             }
 
-            if (tempTrack.ScanMode == ScanMode.Manual)
+            if (tempTrack.ScanMode == ScanMode.autoPan)
             {
                 lblStatus.Text = String.Format(Resources.txtAutoScanStatus, "running");
                 return;

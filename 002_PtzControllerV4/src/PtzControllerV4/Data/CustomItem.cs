@@ -260,8 +260,7 @@ namespace PtzControllerV4.Data
 		public static FunctionBase FromFunctionItem(FunctionItem item)
 		{
 			FunctionBase function = null;
-			// A tag not listed here, such as CgiCmd, leaves function null and the parameter copy
-			// below throws.
+			// A tag not listed here leaves function null and the parameter copy below throws.
 			switch(item.Function)
 			{
 				case CustomFunction.Camera:
@@ -287,6 +286,9 @@ namespace PtzControllerV4.Data
 					break;
 				case CustomFunction.SystemCmd:
 					function = new SystemCmdFunction();
+					break;
+				case CustomFunction.CgiCmd:
+					function = new CgiCmdFunction();
 					break;
 			}
 			// Assigned after construction so stored values win over any defaults the constructors

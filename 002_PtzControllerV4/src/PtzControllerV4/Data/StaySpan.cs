@@ -1,6 +1,6 @@
 using System;
 
-namespace PtzControllerV4.Data
+namespace Alderel.Share.Data
 {
 	/// <summary>
 	/// Stay span to a specified position in scan tracks.

@@ -87,8 +87,8 @@ namespace Alderel.PTZ.Joystick
         public enumStickDirection Direction;
         public int Offset;
 
-        public int MinButton = (int)enumJoystickButton.None;
-        public int MaxButton = (int)enumJoystickButton.None;
+        public int MinButton = (int)enumButtonPov.None;
+        public int MaxButton = (int)enumButtonPov.None;
 
         #region Description Methods
         public string GetStickDescription()
@@ -118,7 +118,7 @@ namespace Alderel.PTZ.Joystick
 
     public class IrisFocusSetting : StickSetting
     {
-        public int AutoManualSwitch = (int)enumJoystickButton.None;
+        public int AutoManualSwitch = (int)enumButtonPov.None;
 
         #region Description methods
         public string GetAutoManualDescription()

@@ -140,27 +140,27 @@ namespace Alderel.PTZ.Joystick
         {
             if (PanStick.Stick == stick)
             {
-                NewPanValue = v * ((PanStick.Direction == enumStickDirection.Forward) ? 1 : -1);
+                NewPanValue = v * ((PanStick.Direction == enumStickDirection.Normal) ? 1 : -1);
             }
 
             if (TiltStick.Stick == stick)
             {
-                NewTiltValue = v * ((TiltStick.Direction == enumStickDirection.Forward) ? 1 : -1);
+                NewTiltValue = v * ((TiltStick.Direction == enumStickDirection.Normal) ? 1 : -1);
             }
 
             if (IrisStick.Stick == stick)
             {
-                NewIrisValue = v * ((IrisStick.Direction == enumStickDirection.Forward) ? 1 : -1);
+                NewIrisValue = v * ((IrisStick.Direction == enumStickDirection.Normal) ? 1 : -1);
             }
 
             if (FocusStick.Stick == stick)
             {
-                NewFocusValue = v * ((FocusStick.Direction == enumStickDirection.Forward) ? 1 : -1);
+                NewFocusValue = v * ((FocusStick.Direction == enumStickDirection.Normal) ? 1 : -1);
             }
 
             if (ZoomStick.Stick == stick)
             {
-                NewZoomValue = v * ((ZoomStick.Direction == enumStickDirection.Forward) ? 1 : -1);
+                NewZoomValue = v * ((ZoomStick.Direction == enumStickDirection.Normal) ? 1 : -1);
             }
         }
 
@@ -316,10 +316,10 @@ namespace Alderel.PTZ.Joystick
             PanStick.Stick = enumJoyStick.StickX;
             TiltStick.Stick = enumJoyStick.StickY;
             ZoomStick.Stick = enumJoyStick.StickR;
-            IrisStick.MinButton = (int)enumJoystickButton.PoVUp;
-            IrisStick.MaxButton = (int)enumJoystickButton.PoVDown;
-            FocusStick.MinButton = (int)enumJoystickButton.PoVLeft;
-            FocusStick.MaxButton = (int)enumJoystickButton.PoVRight;
+            IrisStick.MinButton = (int)enumButtonPov.PovUp;
+            IrisStick.MaxButton = (int)enumButtonPov.PovDown;
+            FocusStick.MinButton = (int)enumButtonPov.PovLeft;
+            FocusStick.MaxButton = (int)enumButtonPov.PovRight;
             PresetSetting.GotoPrevious = 4;
             PresetSetting.GotoNext = 2;
             CameraSetting.GotoPrevious = 1;
@@ -349,24 +349,24 @@ namespace Alderel.PTZ.Joystick
 
             // Values other than the four exact hat positions, such as diagonals, fall through as
             // None and are looked up as that id.
-            int id = (int)enumJoystickButton.None;
+            int id = (int)enumButtonPov.None;
 
             switch (value)
             {
                 case (int)enumPov.Up:
-                    id = (int)enumJoystickButton.PoVUp;
+                    id = (int)enumButtonPov.PovUp;
                     break;
 
                 case (int)enumPov.Right:
-                    id = (int)enumJoystickButton.PoVRight;
+                    id = (int)enumButtonPov.PovRight;
                     break;
 
                 case (int)enumPov.Down:
-                    id = (int)enumJoystickButton.PoVDown;
+                    id = (int)enumButtonPov.PovDown;
                     break;
 
                 case (int)enumPov.Left:
-                    id = (int)enumJoystickButton.PoVLeft;
+                    id = (int)enumButtonPov.PovLeft;
                     break;
             }
 
@@ -385,75 +385,75 @@ namespace Alderel.PTZ.Joystick
         /// <returns></returns>
         public Commands GetCommandByButton(int id, bool Up)
         {
-            Commands cmd = Commands.NoCommand;
+            Commands cmd = Commands.None;
             // Pan 
             if (this.PanStick.MinButton == id)
             {
-                cmd = (Up == true) ? Commands.StopPanTilt : Commands.PanLeft;
+                cmd = (Up == true) ? Commands.StopAction : Commands.PanLeft;
                 return cmd;
             }
             if (this.PanStick.MaxButton == id)
             {
-                cmd = (Up == true) ? Commands.StopPanTilt : Commands.PanRight;
+                cmd = (Up == true) ? Commands.StopAction : Commands.PanRight;
                 return cmd;
             }
 
             // Tilt
             if (this.TiltStick.MinButton == id)
             {
-                cmd = (Up == true) ? Commands.StopPanTilt : Commands.TiltUp;
+                cmd = (Up == true) ? Commands.StopAction : Commands.TiltUp;
                 return cmd;
             }
             if (this.TiltStick.MaxButton == id)
             {
-                cmd = (Up == true) ? Commands.StopPanTilt : Commands.TiltDown;
+                cmd = (Up == true) ? Commands.StopAction : Commands.TiltDown;
                 return cmd;
             }
 
             // Zoom
             if (this.ZoomStick.MinButton == id)
             {
-                cmd = (Up == true) ? Commands.StopPanTilt : Commands.ZoomIn;
+                cmd = (Up == true) ? Commands.StopAction : Commands.ZoomIn;
                 return cmd;
             }
             if (this.ZoomStick.MaxButton == id)
             {
-                cmd = (Up == true) ? Commands.StopPanTilt : Commands.ZoomOut;
+                cmd = (Up == true) ? Commands.StopAction : Commands.ZoomOut;
                 return cmd;
             }
 
             // Iris
             if (IrisStick.MinButton == id)
             {
-                cmd = (Up == true) ? Commands.StopPanTilt : Commands.IrisOpen;
+                cmd = (Up == true) ? Commands.StopAction : Commands.IrisOpen;
                 return cmd;
             }
             if (IrisStick.MaxButton == id)
             {
-                cmd = (Up == true) ? Commands.StopPanTilt : Commands.IrisClose;
+                cmd = (Up == true) ? Commands.StopAction : Commands.IrisClose;
                 return cmd;
             }
             if (IrisStick.AutoManualSwitch == id)
             {
                 // The auto/manual switch does not return here, so a later binding on the same id
                 // can overwrite cmd.
-                cmd = (Up == true) ? Commands.NoCommand : Commands.ManualIris;
+                cmd = (Up == true) ? Commands.None : Commands.IrisAM;
             }
 
             // Focus 
             if (FocusStick.MinButton == id)
             {
-                cmd = (Up == true) ? Commands.StopPanTilt : Commands.FocusFar;
+                cmd = (Up == true) ? Commands.StopAction : Commands.FocusFar;
                 return cmd;
             }
             if (FocusStick.MaxButton == id)
             {
-                cmd = (Up == true) ? Commands.StopPanTilt : Commands.FocusNear;
+                cmd = (Up == true) ? Commands.StopAction : Commands.FocusNear;
                 return cmd;
             }
             if (FocusStick.AutoManualSwitch == id)
             {
-                cmd = (Up == true) ? Commands.NoCommand : Commands.ManualFocus;
+                cmd = (Up == true) ? Commands.None : Commands.FocusAM;
             }
 
             // Preset Settigns
