@@ -156,7 +156,7 @@ namespace PtzControllerV4.Tests
 
         public T Get<T>(string field)
         {
-            return (T)typeof(frmMain).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
+            return Field<T>(Form, field);
         }
 
         /// <summary>
@@ -210,10 +210,14 @@ namespace PtzControllerV4.Tests
             timer.Start();
         }
 
+        public static T Field<T>(Form form, string field)
+        {
+            return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
         public static void Set(Form form, string field, object value)
         {
-            FieldInfo info = form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic);
-            object control = info.GetValue(form);
+            object control = Field<object>(form, field);
             control.GetType().GetProperty(control is CheckBox ? "Checked" : control is NumericUpDown ? "Value" : "Text").SetValue(control, value);
         }
 

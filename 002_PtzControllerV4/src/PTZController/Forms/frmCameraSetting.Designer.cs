@@ -75,7 +75,7 @@ namespace PTZController.Forms
             // 
             this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Location = new System.Drawing.Point(611, 395);
+            this.btnCancel.Location = new System.Drawing.Point(611, 431);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 4;
@@ -86,7 +86,7 @@ namespace PTZController.Forms
             // 
             this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.btnOK.Location = new System.Drawing.Point(518, 395);
+            this.btnOK.Location = new System.Drawing.Point(518, 431);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);
             this.btnOK.TabIndex = 3;
@@ -119,7 +119,7 @@ namespace PTZController.Forms
             // 
             // gpComm
             // 
-            this.gpComm.Location = new System.Drawing.Point(17, 89);
+            this.gpComm.Location = new System.Drawing.Point(17, 125);
             this.gpComm.Name = "gpComm";
             this.gpComm.Size = new System.Drawing.Size(328, 218);
             this.gpComm.TabIndex = 1;
@@ -131,7 +131,7 @@ namespace PTZController.Forms
             this.groupBox3.Controls.Add(this.chkUseGoTo);
             this.groupBox3.Controls.Add(this.chkTilt);
             this.groupBox3.Controls.Add(this.chkPan);
-            this.groupBox3.Location = new System.Drawing.Point(17, 316);
+            this.groupBox3.Location = new System.Drawing.Point(17, 352);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Size = new System.Drawing.Size(328, 71);
             this.groupBox3.TabIndex = 61;
@@ -188,7 +188,7 @@ namespace PTZController.Forms
             this.flowLayoutPanel1.Controls.Add(this.radNetwork);
             this.flowLayoutPanel1.Location = new System.Drawing.Point(17, 12);
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
-            this.flowLayoutPanel1.Size = new System.Drawing.Size(328, 73);
+            this.flowLayoutPanel1.Size = new System.Drawing.Size(328, 109);
             this.flowLayoutPanel1.TabIndex = 63;
             // 
             // label13
@@ -538,7 +538,7 @@ namespace PTZController.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(702, 427);
+            this.ClientSize = new System.Drawing.Size(702, 463);
             this.Controls.Add(this.flpComm);
             this.Controls.Add(this.flpNetwork);
             this.Controls.Add(this.groupBox3);
