@@ -65,14 +65,15 @@ namespace PtzControllerV4.Tests
                                 }
                             }
                         }
-                        catch (IOException)
+                        catch (Exception)
                         {
                         }
                     }) { IsBackground = true }.Start();
                 }
             }
-            catch (SocketException)
+            catch (Exception)
             {
+                // stopped
             }
         }
 

@@ -390,12 +390,20 @@ namespace PtzControllerV4
             lblCommandText.Text = Utilities.GetDirectionText(_commandRaw, DisplayFactor, MaxCameraSpeed + 1, ctlZoomBar.MaxValue);
         }
 
+        /// <summary>
+        /// Marks the input in control: its lblControlBy* label is enabled and lit.
+        /// </summary>
         private void SetControlType(ControlType type)
         {
             _controlType = type;
-            lblControlByMouse.Enabled = type == ControlType.Mouse;
-            lblControlByKeyboard.Enabled = type == ControlType.Keyboard;
-            lblControlByJoystick.Enabled = type == ControlType.Joystick;
+            ToolStripStatusLabel[] labels = { lblControlByMouse, lblControlByKeyboard, lblControlByJoystick };
+            ControlType[] types = { ControlType.Mouse, ControlType.Keyboard, ControlType.Joystick };
+            for (int i = 0; i < labels.Length; i++)
+            {
+                labels[i].Enabled = types[i] == type;
+                labels[i].BackColor = labels[i].Enabled ? Color.LimeGreen : barStatus.BackColor;
+                labels[i].ToolTipText = types[i].ToString();
+            }
         }
 
         private void ShowHint(string hint)

@@ -20,25 +20,25 @@ namespace PtzControllerV4.Misc
 			// Check Direction.
 			var text = new string[3];
 
-			// A pure up or down move goes in the second slot, so it is shown with the tilt speed
-			// taken from rawData[2].
+			// The pan word goes in the first slot, shown with the pan speed from rawData[1], the tilt
+			// word in the second, shown with the tilt speed from rawData[2].
 			switch ((Direction)rawData[0])
 			{
 				case Direction.UpLeft:
-					text[0] = Resources.txtUp;
-					text[1] = Resources.txtLeft;
+					text[0] = Resources.txtLeft;
+					text[1] = Resources.txtUp;
 					break;
 				case Direction.UpRight:
-					text[0] = Resources.txtUp;
-					text[1] = Resources.txtRight;
+					text[0] = Resources.txtRight;
+					text[1] = Resources.txtUp;
 					break;
 				case Direction.DownRight:
-					text[0] = Resources.txtDown;
-					text[1] = Resources.txtRight;
+					text[0] = Resources.txtRight;
+					text[1] = Resources.txtDown;
 					break;
 				case Direction.DownLeft:
-					text[0] = Resources.txtDown;
-					text[1] = Resources.txtLeft;
+					text[0] = Resources.txtLeft;
+					text[1] = Resources.txtDown;
 					break;
 				case Direction.Up:
 					text[1] = Resources.txtUp;
