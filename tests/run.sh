@@ -10,7 +10,7 @@ work=$(mktemp -d)
 export XDG_CONFIG_HOME="$work/config" MONO_REGISTRY_PATH="$work/registry" MONO_IOMAP=all
 mkdir -p "$XDG_CONFIG_HOME" "$MONO_REGISTRY_PATH"
 status=0
-xvfb-run -a mono "$runner" tests/PtzControllerV4.Tests/bin/Debug/net48/PtzControllerV4.Tests.dll \
+timeout 900 xvfb-run -a mono "$runner" tests/PtzControllerV4.Tests/bin/Debug/net48/PtzControllerV4.Tests.dll \
     -parallel none -noshadow -xml "$work/results.xml" || status=$?
 python3 - "$work/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET

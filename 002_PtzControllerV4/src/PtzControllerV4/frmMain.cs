@@ -647,7 +647,7 @@ namespace PtzControllerV4
         }
 
         /// <summary>
-        /// Makes Cameras[index] the camera every command goes to and lists its presets.
+        /// Makes Cameras[index] the camera every command goes to, opens it and lists its presets.
         /// </summary>
         private void SelectCamera(int index)
         {
@@ -658,6 +658,15 @@ namespace PtzControllerV4
             _options.SelectedCameraIndex = index;
             _controller.Close();
             Camera camera = SelectedCamera;
+            try
+            {
+                _controller.Open(camera);
+            }
+            catch (Exception ex)
+            {
+                _controller.Close();
+                AddError(string.Format("{0}: {1}", camera.Name, ex.Message));
+            }
             lblSelectedCamera.Text = string.Format("{0} : {1}", camera.Name, GetConnectionText(camera));
             foreach (ListViewItem item in lstCameras.Items)
             {
@@ -738,6 +747,12 @@ namespace PtzControllerV4
         }
 
         /// <summary>
+        /// frmSetGoto takes pan and tilt in degrees, sent in hundredths, and zoom in percent of the
+        /// range, which the camera reads as 0..MaxZoomPosition.
+        /// </summary>
+        private const int MaxZoomPosition = 65535;
+
+        /// <summary>
         /// Goes to preset number (1-based): to its stored position where the camera sets presets
         /// as absolute positions, else through the protocol's go-to-preset.
         /// </summary>
@@ -764,7 +779,7 @@ namespace PtzControllerV4
             }
             if (preset.UseZoom)
             {
-                DoCommand(PtzFunction.SetZoomPosition, (int)Math.Round(preset.Zoom * 100));
+                DoCommand(PtzFunction.SetZoomPosition, (int)Math.Round(preset.Zoom * MaxZoomPosition / 100));
             }
         }
 

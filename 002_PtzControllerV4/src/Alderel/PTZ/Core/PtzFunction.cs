@@ -2,7 +2,8 @@ namespace ALDEREL.PTZ.Core;
 
 /// <summary>
 /// What a camera is told to do. Moves take their speeds (pan, then tilt; 0..63), presets and AUX
-/// outputs their 1-based number, positions their value in hundredths, RawData its bytes.
+/// outputs their 1-based number, positions their value (pan and tilt in hundredths of a degree,
+/// zoom 0..65535), RawData its bytes.
 /// </summary>
 public enum PtzFunction
 {

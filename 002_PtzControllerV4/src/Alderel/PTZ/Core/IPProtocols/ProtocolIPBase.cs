@@ -60,6 +60,7 @@ namespace ALDEREL.PTZ.Core.IPProtocols
         public const string ProtocolName = "Axis VAPIX";
         private const string PtzPath = "/axis-cgi/com/ptz.cgi?";
         private const int MaxSpeed = 63;
+        private const int MaxZoom = 9999;
 
         public VapixProtocol()
         {
@@ -102,7 +103,7 @@ namespace ALDEREL.PTZ.Core.IPProtocols
                 case PtzFunction.GotoPreset: query = "gotoserverpresetno=" + number; break;
                 case PtzFunction.SetPanPosition: query = "pan=" + Hundredths(number); break;
                 case PtzFunction.SetTiltPosition: query = "tilt=" + Hundredths(number); break;
-                case PtzFunction.SetZoomPosition: query = "zoom=" + number / 100; break;
+                case PtzFunction.SetZoomPosition: query = "zoom=" + Math.Max(1, number * MaxZoom / 65535); break;
                 case PtzFunction.AuxOn: query = string.Format("auxiliary=aux{0}:on", number); break;
                 case PtzFunction.AuxOff: query = string.Format("auxiliary=aux{0}:off", number); break;
                 default: throw new ArgumentException(string.Format("{0} has no request.", function));
