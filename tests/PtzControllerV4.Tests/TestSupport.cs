@@ -179,7 +179,7 @@ namespace PtzControllerV4.Tests
 
         public void Click(string handler, string control)
         {
-            Call(handler, Get<Control>(control), EventArgs.Empty);
+            Call(handler, Get<object>(control), EventArgs.Empty);
         }
 
         public string[] Log
@@ -193,14 +193,14 @@ namespace PtzControllerV4.Tests
         }
 
         /// <summary>
-        /// Answers the next modal dialog of type T as soon as it shows.
+        /// Answers the next modal dialog of type T (named typeName where given) as soon as it shows.
         /// </summary>
-        public static void Answer<T>(Action<T> answer) where T : Form
+        public static void Answer<T>(Action<T> answer, string typeName = null) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => typeName == null || f.GetType().Name == typeName);
                 if (dialog != null && dialog.Visible)
                 {
                     timer.Stop();
