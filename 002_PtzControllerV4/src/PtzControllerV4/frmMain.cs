@@ -1123,7 +1123,7 @@ namespace PtzControllerV4
             }
             StopAutoScanTrack();
             AutoScanTrack track = _options.Tracks.Tracks.Find(t => t.Id == trackId);
-            if (track == null)
+            if ((object)track == null)
             {
                 AddError("The auto scan track doesn't exist.");
                 return;
