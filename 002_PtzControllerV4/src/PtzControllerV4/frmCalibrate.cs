@@ -183,35 +183,35 @@ namespace PtzControllerV4
             // 
             this.lblHeadAxis.Location = new System.Drawing.Point(12, 12);
             this.lblHeadAxis.Name = "lblHeadAxis";
-            this.lblHeadAxis.Size = new System.Drawing.Size(105, 13);
+            this.lblHeadAxis.Size = new System.Drawing.Size(105, 17);
             this.lblHeadAxis.Text = "Axis";
             // 
             // lblHeadStart
             // 
             this.lblHeadStart.Location = new System.Drawing.Point(100, 12);
             this.lblHeadStart.Name = "lblHeadStart";
-            this.lblHeadStart.Size = new System.Drawing.Size(105, 13);
+            this.lblHeadStart.Size = new System.Drawing.Size(105, 17);
             this.lblHeadStart.Text = "Start position (%)";
             // 
             // lblHeadTopSpeed
             // 
             this.lblHeadTopSpeed.Location = new System.Drawing.Point(210, 12);
             this.lblHeadTopSpeed.Name = "lblHeadTopSpeed";
-            this.lblHeadTopSpeed.Size = new System.Drawing.Size(105, 13);
+            this.lblHeadTopSpeed.Size = new System.Drawing.Size(105, 17);
             this.lblHeadTopSpeed.Text = "Top speed (%)";
             // 
             // lblHeadSpeed
             // 
             this.lblHeadSpeed.Location = new System.Drawing.Point(310, 12);
             this.lblHeadSpeed.Name = "lblHeadSpeed";
-            this.lblHeadSpeed.Size = new System.Drawing.Size(105, 13);
+            this.lblHeadSpeed.Size = new System.Drawing.Size(105, 17);
             this.lblHeadSpeed.Text = "Speed mode";
             // 
             // lblAxisX
             // 
             this.lblAxisX.Location = new System.Drawing.Point(12, 38);
             this.lblAxisX.Name = "lblAxisX";
-            this.lblAxisX.Size = new System.Drawing.Size(85, 13);
+            this.lblAxisX.Size = new System.Drawing.Size(85, 17);
             this.lblAxisX.Text = "X";
             // 
             // numXStartPos
@@ -239,7 +239,7 @@ namespace PtzControllerV4
             // 
             this.lblAxisY.Location = new System.Drawing.Point(12, 66);
             this.lblAxisY.Name = "lblAxisY";
-            this.lblAxisY.Size = new System.Drawing.Size(85, 13);
+            this.lblAxisY.Size = new System.Drawing.Size(85, 17);
             this.lblAxisY.Text = "Y";
             // 
             // numYStartPos
@@ -267,7 +267,7 @@ namespace PtzControllerV4
             // 
             this.lblAxisRX.Location = new System.Drawing.Point(12, 94);
             this.lblAxisRX.Name = "lblAxisRX";
-            this.lblAxisRX.Size = new System.Drawing.Size(85, 13);
+            this.lblAxisRX.Size = new System.Drawing.Size(85, 17);
             this.lblAxisRX.Text = "RX";
             // 
             // numRXStartPos
@@ -295,7 +295,7 @@ namespace PtzControllerV4
             // 
             this.lblAxisRY.Location = new System.Drawing.Point(12, 122);
             this.lblAxisRY.Name = "lblAxisRY";
-            this.lblAxisRY.Size = new System.Drawing.Size(85, 13);
+            this.lblAxisRY.Size = new System.Drawing.Size(85, 17);
             this.lblAxisRY.Text = "RY";
             // 
             // numRYStartPos
@@ -323,7 +323,7 @@ namespace PtzControllerV4
             // 
             this.lblAxisR.Location = new System.Drawing.Point(12, 150);
             this.lblAxisR.Name = "lblAxisR";
-            this.lblAxisR.Size = new System.Drawing.Size(85, 13);
+            this.lblAxisR.Size = new System.Drawing.Size(85, 17);
             this.lblAxisR.Text = "R (zoom)";
             // 
             // numRStartPos
@@ -344,7 +344,7 @@ namespace PtzControllerV4
             // 
             this.lblAxisU.Location = new System.Drawing.Point(12, 178);
             this.lblAxisU.Name = "lblAxisU";
-            this.lblAxisU.Size = new System.Drawing.Size(85, 13);
+            this.lblAxisU.Size = new System.Drawing.Size(85, 17);
             this.lblAxisU.Text = "U (focus)";
             // 
             // numFocusUPos

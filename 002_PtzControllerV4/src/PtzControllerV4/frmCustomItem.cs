@@ -236,7 +236,7 @@ namespace PtzControllerV4
             // 
             this.lblName.Location = new System.Drawing.Point(12, 15);
             this.lblName.Name = "lblName";
-            this.lblName.Size = new System.Drawing.Size(130, 13);
+            this.lblName.Size = new System.Drawing.Size(130, 17);
             this.lblName.TabIndex = 0;
             this.lblName.Text = "Name:";
             // 
@@ -251,7 +251,7 @@ namespace PtzControllerV4
             // 
             this.lblHint.Location = new System.Drawing.Point(12, 41);
             this.lblHint.Name = "lblHint";
-            this.lblHint.Size = new System.Drawing.Size(130, 13);
+            this.lblHint.Size = new System.Drawing.Size(130, 17);
             this.lblHint.TabIndex = 2;
             this.lblHint.Text = "Hint:";
             // 
@@ -266,7 +266,7 @@ namespace PtzControllerV4
             // 
             this.lblFunction.Location = new System.Drawing.Point(12, 67);
             this.lblFunction.Name = "lblFunction";
-            this.lblFunction.Size = new System.Drawing.Size(130, 13);
+            this.lblFunction.Size = new System.Drawing.Size(130, 17);
             this.lblFunction.TabIndex = 4;
             this.lblFunction.Text = "Function:";
             // 
@@ -283,7 +283,7 @@ namespace PtzControllerV4
             // 
             this.lblTarget.Location = new System.Drawing.Point(12, 94);
             this.lblTarget.Name = "lblTarget";
-            this.lblTarget.Size = new System.Drawing.Size(130, 13);
+            this.lblTarget.Size = new System.Drawing.Size(130, 17);
             this.lblTarget.TabIndex = 6;
             this.lblTarget.Text = "Camera:";
             // 
@@ -299,7 +299,7 @@ namespace PtzControllerV4
             // 
             this.lblParam2.Location = new System.Drawing.Point(12, 121);
             this.lblParam2.Name = "lblParam2";
-            this.lblParam2.Size = new System.Drawing.Size(130, 13);
+            this.lblParam2.Size = new System.Drawing.Size(130, 17);
             this.lblParam2.TabIndex = 8;
             // 
             // txtParam2
@@ -313,7 +313,7 @@ namespace PtzControllerV4
             // 
             this.lblParam3.Location = new System.Drawing.Point(12, 147);
             this.lblParam3.Name = "lblParam3";
-            this.lblParam3.Size = new System.Drawing.Size(130, 13);
+            this.lblParam3.Size = new System.Drawing.Size(130, 17);
             this.lblParam3.TabIndex = 10;
             // 
             // txtParam3
@@ -327,7 +327,7 @@ namespace PtzControllerV4
             // 
             this.lblKey.Location = new System.Drawing.Point(12, 175);
             this.lblKey.Name = "lblKey";
-            this.lblKey.Size = new System.Drawing.Size(130, 13);
+            this.lblKey.Size = new System.Drawing.Size(130, 17);
             this.lblKey.TabIndex = 12;
             this.lblKey.Text = "Key:";
             // 
@@ -342,7 +342,7 @@ namespace PtzControllerV4
             // 
             this.lblJoystick.Location = new System.Drawing.Point(12, 205);
             this.lblJoystick.Name = "lblJoystick";
-            this.lblJoystick.Size = new System.Drawing.Size(130, 13);
+            this.lblJoystick.Size = new System.Drawing.Size(130, 17);
             this.lblJoystick.TabIndex = 14;
             this.lblJoystick.Text = "Joystick button:";
             // 
@@ -358,7 +358,7 @@ namespace PtzControllerV4
             // 
             this.lblHttp.Location = new System.Drawing.Point(12, 232);
             this.lblHttp.Name = "lblHttp";
-            this.lblHttp.Size = new System.Drawing.Size(130, 13);
+            this.lblHttp.Size = new System.Drawing.Size(130, 17);
             this.lblHttp.TabIndex = 16;
             this.lblHttp.Text = "Request path:";
             // 
@@ -373,7 +373,7 @@ namespace PtzControllerV4
             // 
             this.lblComments.Location = new System.Drawing.Point(12, 258);
             this.lblComments.Name = "lblComments";
-            this.lblComments.Size = new System.Drawing.Size(130, 13);
+            this.lblComments.Size = new System.Drawing.Size(130, 17);
             this.lblComments.TabIndex = 18;
             this.lblComments.Text = "Comments:";
             // 

@@ -67,7 +67,7 @@ namespace PtzControllerV4
             this.lblMessage.AutoSize = true;
             this.lblMessage.Location = new System.Drawing.Point(12, 12);
             this.lblMessage.Name = "lblMessage";
-            this.lblMessage.Size = new System.Drawing.Size(78, 13);
+            this.lblMessage.Size = new System.Drawing.Size(78, 17);
             this.lblMessage.TabIndex = 0;
             this.lblMessage.Text = "Your message:";
             // 
@@ -85,7 +85,7 @@ namespace PtzControllerV4
             this.lblInfo.AutoSize = true;
             this.lblInfo.Location = new System.Drawing.Point(12, 140);
             this.lblInfo.Name = "lblInfo";
-            this.lblInfo.Size = new System.Drawing.Size(168, 13);
+            this.lblInfo.Size = new System.Drawing.Size(168, 17);
             this.lblInfo.TabIndex = 2;
             this.lblInfo.Text = "Camera information and log (sent):";
             // 

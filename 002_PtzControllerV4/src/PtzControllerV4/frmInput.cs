@@ -40,7 +40,7 @@ namespace PtzControllerV4
             this.lblPrompt.AutoSize = true;
             this.lblPrompt.Location = new System.Drawing.Point(12, 12);
             this.lblPrompt.Name = "lblPrompt";
-            this.lblPrompt.Size = new System.Drawing.Size(38, 13);
+            this.lblPrompt.Size = new System.Drawing.Size(38, 17);
             this.lblPrompt.TabIndex = 0;
             // 
             // txtValue

@@ -212,49 +212,49 @@ namespace PtzControllerV4
             // 
             this.lblHeadFunction.Location = new System.Drawing.Point(12, 12);
             this.lblHeadFunction.Name = "lblHeadFunction";
-            this.lblHeadFunction.Size = new System.Drawing.Size(90, 13);
+            this.lblHeadFunction.Size = new System.Drawing.Size(90, 17);
             this.lblHeadFunction.Text = "Function";
             // 
             // lblHeadAxis
             // 
             this.lblHeadAxis.Location = new System.Drawing.Point(110, 12);
             this.lblHeadAxis.Name = "lblHeadAxis";
-            this.lblHeadAxis.Size = new System.Drawing.Size(90, 13);
+            this.lblHeadAxis.Size = new System.Drawing.Size(90, 17);
             this.lblHeadAxis.Text = "Axis";
             // 
             // lblHeadReverse
             // 
             this.lblHeadReverse.Location = new System.Drawing.Point(210, 12);
             this.lblHeadReverse.Name = "lblHeadReverse";
-            this.lblHeadReverse.Size = new System.Drawing.Size(90, 13);
+            this.lblHeadReverse.Size = new System.Drawing.Size(90, 17);
             this.lblHeadReverse.Text = "Reverse";
             // 
             // lblHeadMinbutton
             // 
             this.lblHeadMinbutton.Location = new System.Drawing.Point(290, 12);
             this.lblHeadMinbutton.Name = "lblHeadMinbutton";
-            this.lblHeadMinbutton.Size = new System.Drawing.Size(90, 13);
+            this.lblHeadMinbutton.Size = new System.Drawing.Size(90, 17);
             this.lblHeadMinbutton.Text = "Min button";
             // 
             // lblHeadMaxbutton
             // 
             this.lblHeadMaxbutton.Location = new System.Drawing.Point(390, 12);
             this.lblHeadMaxbutton.Name = "lblHeadMaxbutton";
-            this.lblHeadMaxbutton.Size = new System.Drawing.Size(90, 13);
+            this.lblHeadMaxbutton.Size = new System.Drawing.Size(90, 17);
             this.lblHeadMaxbutton.Text = "Max button";
             // 
             // lblHeadAutoManual
             // 
             this.lblHeadAutoManual.Location = new System.Drawing.Point(490, 12);
             this.lblHeadAutoManual.Name = "lblHeadAutoManual";
-            this.lblHeadAutoManual.Size = new System.Drawing.Size(90, 13);
+            this.lblHeadAutoManual.Size = new System.Drawing.Size(90, 17);
             this.lblHeadAutoManual.Text = "Auto/Manual";
             // 
             // lblPan
             // 
             this.lblPan.Location = new System.Drawing.Point(12, 38);
             this.lblPan.Name = "lblPan";
-            this.lblPan.Size = new System.Drawing.Size(90, 13);
+            this.lblPan.Size = new System.Drawing.Size(90, 17);
             this.lblPan.Text = "Pan";
             // 
             // cmbPanAxis
@@ -289,7 +289,7 @@ namespace PtzControllerV4
             // 
             this.lblTilt.Location = new System.Drawing.Point(12, 66);
             this.lblTilt.Name = "lblTilt";
-            this.lblTilt.Size = new System.Drawing.Size(90, 13);
+            this.lblTilt.Size = new System.Drawing.Size(90, 17);
             this.lblTilt.Text = "Tilt";
             // 
             // cmbTiltAxis
@@ -324,7 +324,7 @@ namespace PtzControllerV4
             // 
             this.lblZoom.Location = new System.Drawing.Point(12, 94);
             this.lblZoom.Name = "lblZoom";
-            this.lblZoom.Size = new System.Drawing.Size(90, 13);
+            this.lblZoom.Size = new System.Drawing.Size(90, 17);
             this.lblZoom.Text = "Zoom";
             // 
             // cmbZoomAxis
@@ -359,7 +359,7 @@ namespace PtzControllerV4
             // 
             this.lblIris.Location = new System.Drawing.Point(12, 122);
             this.lblIris.Name = "lblIris";
-            this.lblIris.Size = new System.Drawing.Size(90, 13);
+            this.lblIris.Size = new System.Drawing.Size(90, 17);
             this.lblIris.Text = "Iris";
             // 
             // cmbIrisAxis
@@ -401,7 +401,7 @@ namespace PtzControllerV4
             // 
             this.lblFocus.Location = new System.Drawing.Point(12, 150);
             this.lblFocus.Name = "lblFocus";
-            this.lblFocus.Size = new System.Drawing.Size(90, 13);
+            this.lblFocus.Size = new System.Drawing.Size(90, 17);
             this.lblFocus.Text = "Focus";
             // 
             // cmbFocusAxis
@@ -443,42 +443,42 @@ namespace PtzControllerV4
             // 
             this.lblHeadFirst.Location = new System.Drawing.Point(110, 184);
             this.lblHeadFirst.Name = "lblHeadFirst";
-            this.lblHeadFirst.Size = new System.Drawing.Size(90, 13);
+            this.lblHeadFirst.Size = new System.Drawing.Size(90, 17);
             this.lblHeadFirst.Text = "First";
             // 
             // lblHeadLast
             // 
             this.lblHeadLast.Location = new System.Drawing.Point(210, 184);
             this.lblHeadLast.Name = "lblHeadLast";
-            this.lblHeadLast.Size = new System.Drawing.Size(90, 13);
+            this.lblHeadLast.Size = new System.Drawing.Size(90, 17);
             this.lblHeadLast.Text = "Last";
             // 
             // lblHeadPrevious
             // 
             this.lblHeadPrevious.Location = new System.Drawing.Point(310, 184);
             this.lblHeadPrevious.Name = "lblHeadPrevious";
-            this.lblHeadPrevious.Size = new System.Drawing.Size(90, 13);
+            this.lblHeadPrevious.Size = new System.Drawing.Size(90, 17);
             this.lblHeadPrevious.Text = "Previous";
             // 
             // lblHeadNext
             // 
             this.lblHeadNext.Location = new System.Drawing.Point(410, 184);
             this.lblHeadNext.Name = "lblHeadNext";
-            this.lblHeadNext.Size = new System.Drawing.Size(90, 13);
+            this.lblHeadNext.Size = new System.Drawing.Size(90, 17);
             this.lblHeadNext.Text = "Next";
             // 
             // lblHeadSet
             // 
             this.lblHeadSet.Location = new System.Drawing.Point(510, 184);
             this.lblHeadSet.Name = "lblHeadSet";
-            this.lblHeadSet.Size = new System.Drawing.Size(90, 13);
+            this.lblHeadSet.Size = new System.Drawing.Size(90, 17);
             this.lblHeadSet.Text = "Set";
             // 
             // lblPresetButtons
             // 
             this.lblPresetButtons.Location = new System.Drawing.Point(12, 210);
             this.lblPresetButtons.Name = "lblPresetButtons";
-            this.lblPresetButtons.Size = new System.Drawing.Size(90, 13);
+            this.lblPresetButtons.Size = new System.Drawing.Size(90, 17);
             this.lblPresetButtons.Text = "Preset buttons";
             // 
             // cmbPresetFirst
@@ -520,7 +520,7 @@ namespace PtzControllerV4
             // 
             this.lblCameraButtons.Location = new System.Drawing.Point(12, 238);
             this.lblCameraButtons.Name = "lblCameraButtons";
-            this.lblCameraButtons.Size = new System.Drawing.Size(90, 13);
+            this.lblCameraButtons.Size = new System.Drawing.Size(90, 17);
             this.lblCameraButtons.Text = "Camera buttons";
             // 
             // cmbCameraFirst

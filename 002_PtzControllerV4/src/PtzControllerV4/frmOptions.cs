@@ -91,7 +91,7 @@ namespace PtzControllerV4
             this.lblPort.AutoSize = true;
             this.lblPort.Location = new System.Drawing.Point(30, 38);
             this.lblPort.Name = "lblPort";
-            this.lblPort.Size = new System.Drawing.Size(29, 13);
+            this.lblPort.Size = new System.Drawing.Size(29, 17);
             this.lblPort.TabIndex = 1;
             this.lblPort.Text = "Port:";
             // 
@@ -137,7 +137,7 @@ namespace PtzControllerV4
             this.lblPlayer.AutoSize = true;
             this.lblPlayer.Location = new System.Drawing.Point(12, 142);
             this.lblPlayer.Name = "lblPlayer";
-            this.lblPlayer.Size = new System.Drawing.Size(100, 13);
+            this.lblPlayer.Size = new System.Drawing.Size(100, 17);
             this.lblPlayer.TabIndex = 6;
             this.lblPlayer.Text = "Stream player path:";
             // 

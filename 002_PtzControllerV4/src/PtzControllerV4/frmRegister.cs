@@ -73,7 +73,7 @@ namespace PtzControllerV4
             this.lblCode.AutoSize = true;
             this.lblCode.Location = new System.Drawing.Point(12, 44);
             this.lblCode.Name = "lblCode";
-            this.lblCode.Size = new System.Drawing.Size(97, 13);
+            this.lblCode.Size = new System.Drawing.Size(97, 17);
             this.lblCode.TabIndex = 1;
             this.lblCode.Text = "Registration code:";
             // 

@@ -134,7 +134,7 @@ namespace PtzControllerV4.AutoScan
         private void btnAddItem_Click(object sender, EventArgs e)
         {
             TourItem item = EditedItem();
-            if (item != null)
+            if ((object)item != null)
             {
                 mTrack.Items.Add(item);
                 LoadItems(mTrack.Items.Count - 1);
@@ -145,7 +145,7 @@ namespace PtzControllerV4.AutoScan
         {
             int index = SelectedItem;
             TourItem item = index >= 0 ? EditedItem() : null;
-            if (item != null)
+            if ((object)item != null)
             {
                 mTrack.Items[index] = item;
                 LoadItems(index);
@@ -216,7 +216,7 @@ namespace PtzControllerV4.AutoScan
             // 
             this.lblName.Location = new System.Drawing.Point(12, 15);
             this.lblName.Name = "lblName";
-            this.lblName.Size = new System.Drawing.Size(70, 13);
+            this.lblName.Size = new System.Drawing.Size(70, 17);
             this.lblName.TabIndex = 0;
             this.lblName.Text = "Name:";
             // 
@@ -231,7 +231,7 @@ namespace PtzControllerV4.AutoScan
             // 
             this.lblComments.Location = new System.Drawing.Point(280, 15);
             this.lblComments.Name = "lblComments";
-            this.lblComments.Size = new System.Drawing.Size(65, 13);
+            this.lblComments.Size = new System.Drawing.Size(65, 17);
             this.lblComments.TabIndex = 2;
             this.lblComments.Text = "Comments:";
             // 
@@ -246,7 +246,7 @@ namespace PtzControllerV4.AutoScan
             // 
             this.lblMode.Location = new System.Drawing.Point(12, 43);
             this.lblMode.Name = "lblMode";
-            this.lblMode.Size = new System.Drawing.Size(70, 13);
+            this.lblMode.Size = new System.Drawing.Size(70, 17);
             this.lblMode.TabIndex = 4;
             this.lblMode.Text = "Mode:";
             // 
@@ -280,7 +280,7 @@ namespace PtzControllerV4.AutoScan
             // 
             this.lblPanCamera.Location = new System.Drawing.Point(8, 22);
             this.lblPanCamera.Name = "lblPanCamera";
-            this.lblPanCamera.Size = new System.Drawing.Size(50, 13);
+            this.lblPanCamera.Size = new System.Drawing.Size(50, 17);
             this.lblPanCamera.TabIndex = 0;
             this.lblPanCamera.Text = "Camera:";
             // 
@@ -296,7 +296,7 @@ namespace PtzControllerV4.AutoScan
             // 
             this.lblSpeed.Location = new System.Drawing.Point(232, 22);
             this.lblSpeed.Name = "lblSpeed";
-            this.lblSpeed.Size = new System.Drawing.Size(45, 13);
+            this.lblSpeed.Size = new System.Drawing.Size(45, 17);
             this.lblSpeed.TabIndex = 2;
             this.lblSpeed.Text = "Speed:";
             // 
