@@ -386,6 +386,11 @@ namespace Alderel.PTZ.Joystick
         public Commands GetCommandByButton(int id, bool Up)
         {
             Commands cmd = Commands.None;
+            // No button, such as a hat between two directions, is bound to nothing.
+            if (id == (int)enumButtonPov.None)
+            {
+                return cmd;
+            }
             // Pan 
             if (this.PanStick.MinButton == id)
             {

@@ -309,6 +309,19 @@ namespace Alderel.PTZ.Joystick
             get { return _AxisY; }
         }
 
+        /// <summary>
+        /// The XK-12 has no second stick; it reads centred-at-zero like its other unused axes.
+        /// </summary>
+        public override int AxisRX
+        {
+            get { return 0; }
+        }
+
+        public override int AxisRY
+        {
+            get { return 0; }
+        }
+
         public override int AxisU
         {
             get { return _AxisU; }
