@@ -183,7 +183,7 @@ namespace PtzControllerV4
             // 
             this.lblHeadAxis.Location = new System.Drawing.Point(12, 12);
             this.lblHeadAxis.Name = "lblHeadAxis";
-            this.lblHeadAxis.Size = new System.Drawing.Size(105, 17);
+            this.lblHeadAxis.Size = new System.Drawing.Size(80, 17);
             this.lblHeadAxis.Text = "Axis";
             // 
             // lblHeadStart
@@ -197,7 +197,7 @@ namespace PtzControllerV4
             // 
             this.lblHeadTopSpeed.Location = new System.Drawing.Point(210, 12);
             this.lblHeadTopSpeed.Name = "lblHeadTopSpeed";
-            this.lblHeadTopSpeed.Size = new System.Drawing.Size(105, 17);
+            this.lblHeadTopSpeed.Size = new System.Drawing.Size(95, 17);
             this.lblHeadTopSpeed.Text = "Top speed (%)";
             // 
             // lblHeadSpeed

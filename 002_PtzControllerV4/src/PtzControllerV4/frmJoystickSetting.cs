@@ -226,7 +226,7 @@ namespace PtzControllerV4
             // 
             this.lblHeadReverse.Location = new System.Drawing.Point(210, 12);
             this.lblHeadReverse.Name = "lblHeadReverse";
-            this.lblHeadReverse.Size = new System.Drawing.Size(90, 17);
+            this.lblHeadReverse.Size = new System.Drawing.Size(75, 17);
             this.lblHeadReverse.Text = "Reverse";
             // 
             // lblHeadMinbutton
