@@ -335,7 +335,7 @@ namespace PtzControllerV4
             // 
             this.ctlKey.Location = new System.Drawing.Point(148, 170);
             this.ctlKey.Name = "ctlKey";
-            this.ctlKey.Size = new System.Drawing.Size(220, 26);
+            this.ctlKey.Size = new System.Drawing.Size(250, 26);
             this.ctlKey.TabIndex = 13;
             // 
             // lblJoystick
@@ -407,7 +407,7 @@ namespace PtzControllerV4
             // 
             this.AcceptButton = this.cmdOK;
             this.CancelButton = this.cmdCancel;
-            this.ClientSize = new System.Drawing.Size(380, 353);
+            this.ClientSize = new System.Drawing.Size(410, 353);
             this.Controls.Add(this.lblName);
             this.Controls.Add(this.txtName);
             this.Controls.Add(this.lblHint);

@@ -1203,6 +1203,10 @@ namespace PtzControllerV4
         private void disconnectToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CloseJoystick();
+            if (_controlType == ControlType.Joystick)
+            {
+                SetControlType(ControlType.None);
+            }
             AddLog("Joystick disconnected");
         }
 

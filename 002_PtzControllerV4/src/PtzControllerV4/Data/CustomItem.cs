@@ -367,11 +367,11 @@ namespace PtzControllerV4.Data
 		{
 			Camera cam = cameras.Find(IsCameraMatch);
 			string text = "";
-			// Preset numbers are used as zero-based list positions; outside the camera's list no
-			// text is shown.
-			if (cam is Camera && PresetIndex >= 0 && PresetIndex < cam.Presets.Count)
+			// Preset numbers start at 1, as the buttons' names count them; outside the camera's
+			// list no text is shown.
+			if (cam is Camera && PresetIndex >= 1 && PresetIndex <= cam.Presets.Count)
 			{
-				text = string.Format("Go to camera '{0}', Preset '{1}'",cam.Name,cam.Presets[PresetIndex].Name);
+				text = string.Format("Go to camera '{0}', Preset '{1}'",cam.Name,cam.Presets[PresetIndex - 1].Name);
 			}
 			return text;
 		}
@@ -387,9 +387,9 @@ namespace PtzControllerV4.Data
 		{
 			Camera cam = cameras.Find(IsCameraMatch);
 			string text = "";
-			if (cam is Camera && PresetIndex >= 0 && PresetIndex < cam.Presets.Count)
+			if (cam is Camera && PresetIndex >= 1 && PresetIndex <= cam.Presets.Count)
 			{
-				text = string.Format("Set camera '{0}',Preset '{1}'", cam.Name, cam.Presets[PresetIndex].Name);
+				text = string.Format("Set camera '{0}',Preset '{1}'", cam.Name, cam.Presets[PresetIndex - 1].Name);
 			}
 			return text;
 		}
