@@ -25,9 +25,7 @@ namespace Microsoft.DirectX.DirectInput
     [Flags]
     public enum CooperativeLevelFlags
     {
-        Exclusive = 1,
         NonExclusive = 2,
-        Foreground = 4,
         Background = 8
     }
 

@@ -20,7 +20,7 @@ namespace SplitButtonDemo
         public string DisabledImage { get; set; }
         public string FocusedImage { get; set; }
 
-        public bool IsOnArrow(Point point)
+        private bool IsOnArrow(Point point)
         {
             return point.X >= Width - SplitWidth;
         }
