@@ -47,7 +47,11 @@ namespace ALDEREL.PTZ.Core
 
         public abstract byte[] GetMessage(PtzFunction function, int[] parameters);
 
-        protected static int Parameter(int[] parameters, int index, int defaultValue)
+        /// <summary>
+        /// parameters[index], or defaultValue where there is none; the network protocols read
+        /// theirs the same way.
+        /// </summary>
+        internal static int Parameter(int[] parameters, int index, int defaultValue)
         {
             return (parameters != null && parameters.Length > index) ? parameters[index] : defaultValue;
         }

@@ -70,9 +70,10 @@ namespace ALDEREL.PTZ.Core.IPProtocols
 
         public override string GetRequest(PtzFunction function, int[] parameters)
         {
-            int pan = Speed(parameters, 0);
-            int tilt = (parameters != null && parameters.Length > 1) ? Speed(parameters, 1) : pan;
-            int number = (parameters != null && parameters.Length > 0) ? parameters[0] : 1;
+            int panSpeed = ProtocolBase.Parameter(parameters, 0, MaxSpeed);
+            int pan = Speed(panSpeed);
+            int tilt = Speed(ProtocolBase.Parameter(parameters, 1, panSpeed));
+            int number = ProtocolBase.Parameter(parameters, 0, 1);
             string query;
             switch (function)
             {
@@ -121,9 +122,8 @@ namespace ALDEREL.PTZ.Core.IPProtocols
             return string.Format("continuouspantiltmove={0},{1}", pan, tilt);
         }
 
-        private static int Speed(int[] parameters, int index)
+        private static int Speed(int speed)
         {
-            int speed = (parameters != null && parameters.Length > index) ? parameters[index] : MaxSpeed;
             return Math.Min(100, speed * 100 / MaxSpeed);
         }
 
