@@ -21,6 +21,9 @@ namespace PtzControllerV4.Tests
             Assert.Equal(Commands.StopAction, setting.GetCommandByPov(-1, out isUp));
             Assert.Equal(Commands.None, setting.GetCommandByPov(4500, out isUp));
             Assert.Equal(Commands.None, setting.GetCommandByPov(-1, out isUp));
+            Assert.Equal(Commands.IrisOpen, setting.GetCommandByPov(0, out isUp));
+            Assert.Equal(Commands.None, setting.GetCommandByPov(4500, out isUp));
+            Assert.Equal(Commands.StopAction, setting.GetCommandByPov(-1, out isUp));
             Assert.Equal(Commands.NextPreset, setting.GetCommandByButton(2, false));
             Assert.Equal(Commands.None, setting.GetCommandByButton(2, true));
         }
@@ -38,6 +41,45 @@ namespace PtzControllerV4.Tests
             Assert.True(setting.IsPanTiltChanged());
             setting.PanTiltUpdated();
             Assert.False(setting.IsPanTiltChanged());
+        }
+
+        [Fact]
+        public void SmoothedStickReachesFullDeflectionFromEitherSideAndThenStopsReporting()
+        {
+            string state = Path.GetTempFileName();
+            File.WriteAllText(state, "X=32767\nY=32767\n");
+            Environment.SetEnvironmentVariable("PTZ_JOYSTICK_FILE", state);
+            try
+            {
+                JoyStick joystick = JoyStick.EnumDevices()[0];
+                joystick.OpenDefault(IntPtr.Zero);
+                Scanner scanner = new Scanner(joystick);
+                int events = 0;
+                scanner.XYAxisEvent = (x, y) => events++;
+                scanner.RXRYAxisEvent = (x, y) => { };
+                scanner.AxisEvent = (action, value) => { };
+                scanner.PoVEvent = value => { };
+                scanner.ButtonDownEvent = index => { };
+                scanner.ButtonUpEvent = index => { };
+                scanner.Scan();
+                foreach (int target in new[] { 65535, 0 })
+                {
+                    File.WriteAllText(state, string.Format("X={0}\nY={1}\n", target, 65535 - target));
+                    for (int i = 0; i < 40; i++)
+                    {
+                        scanner.Scan();
+                    }
+                    Assert.Equal(target, scanner.X);
+                    Assert.Equal(65535 - target, scanner.Y);
+                    events = 0;
+                    scanner.Scan();
+                    Assert.Equal(0, events);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PTZ_JOYSTICK_FILE", null);
+            }
         }
 
         [Fact]
@@ -65,6 +107,11 @@ namespace PtzControllerV4.Tests
                     Assert.Contains("FF 01 00 07 00 02 0A", sent);
                     main.Click("disconnectToolStripMenuItem_Click", "disconnectToolStripMenuItem");
                     Assert.False(main.Get<System.Windows.Forms.Timer>("timerJoystick").Enabled);
+                    Assert.True(main.Get<System.Windows.Forms.ToolStripMenuItem>("connectToolStripMenuItem").Enabled);
+                    main.Get<System.Windows.Forms.ToolStripMenuItem>("connectToolStripMenuItem").PerformClick();
+                    Assert.True(main.Get<System.Windows.Forms.Timer>("timerJoystick").Enabled);
+                    Assert.False(main.Get<System.Windows.Forms.ToolStripMenuItem>("connectToolStripMenuItem").Enabled);
+                    Assert.True(main.Get<System.Windows.Forms.ToolStripMenuItem>("disconnectToolStripMenuItem").Enabled);
                 }
             }
             finally

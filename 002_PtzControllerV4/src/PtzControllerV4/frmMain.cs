@@ -1158,6 +1158,7 @@ namespace PtzControllerV4
         /// </summary>
         private void OpenJoystick()
         {
+            connectToolStripMenuItem.Enabled = true;
             JoyStick[] joysticks;
             try
             {
@@ -1184,6 +1185,7 @@ namespace PtzControllerV4
             _scanner.ButtonDownEvent = new ButtonDown(joystick_ButtonDown);
             _scanner.ButtonUpEvent = new ButtonUp(joystick_ButtonUp);
             disconnectToolStripMenuItem.Enabled = true;
+            connectToolStripMenuItem.Enabled = false;
             timerJoystick.Start();
             AddLog(string.Format("Joystick {0} connected", joystick.Name));
         }
@@ -1198,6 +1200,12 @@ namespace PtzControllerV4
                 _joystick = null;
             }
             disconnectToolStripMenuItem.Enabled = false;
+            connectToolStripMenuItem.Enabled = true;
+        }
+
+        private void connectToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenJoystick();
         }
 
         private void disconnectToolStripMenuItem_Click(object sender, EventArgs e)

@@ -371,9 +371,12 @@ namespace Alderel.PTZ.Joystick
             }
 
             Commands returnCmd = GetCommandByButton(id, false);
-            // A direction is stored even when it has no binding, so releasing it gives the Up
-            // command for that id.
-            mLastPovDown = id;
+            // Only the four directions are stored, so releasing the hat after a diagonal gives the
+            // Up command of the direction held before it.
+            if (id != (int)enumButtonPov.None)
+            {
+                mLastPovDown = id;
+            }
 
             return returnCmd;
         }

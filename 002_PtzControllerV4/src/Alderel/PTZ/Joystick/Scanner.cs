@@ -177,12 +177,13 @@ namespace Alderel.PTZ.Joystick
 
         /// <summary>
         /// Exponential smoothing with two thirds old and one third new. For example, old 0 and new
-        /// 300 gives 100, then 166, then 210. Integer division means it may stop a step below the
-        /// target.
+        /// 300 gives 100, then 166, then 210. A step that would round to nothing goes straight to
+        /// the target, so the value reaches it from either side.
         /// </summary>
         private int GetValue(int oldValue, int newValue)
         {
-            return (oldValue * 2) / 3 + newValue / 3;
+            int step = (newValue - oldValue) / 3;
+            return step == 0 ? newValue : oldValue + step;
         }
 
         public void Close()
