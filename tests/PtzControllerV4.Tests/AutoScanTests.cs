@@ -106,6 +106,44 @@ namespace PtzControllerV4.Tests
         }
 
         [Fact]
+        public void EditingThePickedTrackKeepsItShownAndStarted()
+        {
+            using (CameraListener listener = new CameraListener())
+            {
+                Configure options = MainWindow.Options(listener.Camera("Dome", 1));
+                AutoScanTrack tour = new AutoScanTrack { Name = "Tour" };
+                tour.Items.Add(new TourItem(options.Cameras[0].Id, 4, new StaySpan(1, Alderel.Share.Data.SpanUnit.Second), null));
+                options.Tracks.Tracks.Add(tour);
+                options.Tracks.Tracks.Add(new AutoScanTrack { Name = "Pan", ScanMode = ScanMode.autoPan, AutoPanCamera = options.Cameras[0].Id, ScanSpeed = 9, Clockwise = false });
+                options.Tracks.DefaultIndex = 0;
+                using (MainWindow main = new MainWindow(options))
+                {
+                    string opened = null, edited = null, sent = null;
+                    MainWindow.Answer<frmAutoScan>(frm =>
+                    {
+                        opened = MainWindow.Field<Button>(frm, "btnStart").Text;
+                        MainWindow.Field<ContextMenuStrip>(frm, "menuTrackPopUp").Items[1].PerformClick();
+                        MainWindow.Answer<frmAutoScanTrack>(edit =>
+                        {
+                            MainWindow.Set(edit, "txtName", "Pan 2");
+                            MainWindow.Field<Button>(edit, "btnOK").PerformClick();
+                        });
+                        Call(frm, "btnEditOne_Click");
+                        edited = MainWindow.Field<Button>(frm, "btnStart").Text;
+                        Call(frm, "btnStart_ButtonClick");
+                        sent = Hex(listener.WaitFor(7));
+                        Call(frm, "btnStop_Click");
+                        frm.Close();
+                    });
+                    main.Click("autoScanSettingToolStripMenuItem_Click", "autoScanSettingToolStripMenuItem");
+                    Assert.Equal("Start Tour  ", opened);
+                    Assert.Equal("Start Pan 2  ", edited);
+                    Assert.Equal("FF 01 00 04 3F 00 44", sent);
+                }
+            }
+        }
+
+        [Fact]
         public void SplitButtonsArrowShowsTheTrackMenuAndTheRestClicks()
         {
             Form form = new Form();

@@ -163,15 +163,17 @@ namespace PtzControllerV4.AutoScan
                 // Validity is recomputed before the menu is rebuilt, so the strike-through fonts
                 // match the edited track.
                 CheckTrackValidity();
+                int editedTrack = mCurrentTrack;
                 LoadTrackMenuItems();
+                mCurrentTrack = editedTrack;
                 LoadTrack();
             }
         }
 
         /// <summary>
         /// Rebuilds the track menu attached to btnStart. Any item at DefaultIndex also resets
-        /// mCurrentTrack to DefaultIndex, so callers that load the track afterwards show the
-        /// default track, not the one just selected.
+        /// mCurrentTrack to DefaultIndex, so the dialog opens on the default track; btnEditOne_Click
+        /// puts the edited track back afterwards.
         /// </summary>
         private void LoadTrackMenuItems()
         {
