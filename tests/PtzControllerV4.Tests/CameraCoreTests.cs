@@ -75,6 +75,35 @@ namespace PtzControllerV4.Tests
         }
 
         [Fact]
+        public void CancelAfterTestConnectivityLeavesTheCameraAsItWas()
+        {
+            using (CameraListener listener = new CameraListener())
+            using (MainWindow main = new MainWindow(MainWindow.Options(listener.Camera("Dome", 1))))
+            {
+                listener.WaitFor(1, 500);
+                string tested = null;
+                MainWindow.Answer<frmCameraSetting>(frm =>
+                {
+                    MainWindow.Set(frm, "spinAddress", 5m);
+                    MainWindow.Answer<Form>(f => f.DialogResult = DialogResult.OK, "MessageBoxForm");
+                    typeof(frmCameraSetting).GetMethod("btnNetworkTest_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                    tested = Hex(listener.WaitFor(7));
+                    for (int i = 0; i < 100 && Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"); i++)
+                    {
+                        listener.WaitFor(int.MaxValue, 20);
+                    }
+                    frm.DialogResult = DialogResult.Cancel;
+                });
+                main.Get<ListView>("lstCameras").Items[0].Selected = true;
+                main.Click("lstCameras_DoubleClick", "lstCameras");
+                Assert.Equal("FF 05 00 07 00 01 0D", tested);
+                Assert.Equal(1, main.Options().Cameras[0].Address);
+                main.Click("btnPreset_Click", "btnPreset2");
+                Assert.EndsWith("FF 01 00 07 00 02 0A", Hex(listener.WaitFor(14)));
+            }
+        }
+
+        [Fact]
         public void CameraSettingSavesANetworkCamera()
         {
             frmCameraSetting frm = new frmCameraSetting();

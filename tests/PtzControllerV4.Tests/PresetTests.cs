@@ -107,6 +107,16 @@ namespace PtzControllerV4.Tests
                     Assert.Equal(1, main.Options().SelectedCameraIndex);
                     Assert.Equal("Gate", main.Get<ListView>("lstPresets").Items[0].SubItems[1].Text);
                     Assert.StartsWith("Second : ", main.Get<ToolStripStatusLabel>("lblSelectedCamera").Text);
+                    MainWindow.Answer<PTZController.Forms.frmCameraManager>(f =>
+                    {
+                        MainWindow.Field<ListView>(f, "lstCameras").Items[1].Checked = false;
+                        f.Close();
+                    });
+                    main.Click("cameraManagerToolStripMenuItem_Click", "cameraManagerToolStripMenuItem");
+                    Assert.Equal(new[] { "First" }, cameras.Items.Cast<ListViewItem>().Select(i => i.Text));
+                    Assert.StartsWith("First : ", main.Get<ToolStripStatusLabel>("lblSelectedCamera").Text);
+                    main.Click("btnPreset_Click", "btnPreset1");
+                    Assert.EndsWith("FF 01 00 07 00 01 09", Hex(camera.WaitFor(14)));
                 }
             }
         }

@@ -719,10 +719,19 @@ namespace PtzControllerV4
             }
         }
 
+        /// <summary>
+        /// Lists the enabled cameras; where the selected camera is no longer enabled, the first
+        /// enabled one is selected instead.
+        /// </summary>
         private void RefreshCameras()
         {
             LoadCameraList();
-            SelectCamera(Math.Min(_options.SelectedCameraIndex, _options.Cameras.Count - 1));
+            int index = Math.Min(_options.SelectedCameraIndex, _options.Cameras.Count - 1);
+            if (index >= 0 && !_options.Cameras[index].Enabled)
+            {
+                index = _options.Cameras.FindIndex(c => c.Enabled);
+            }
+            SelectCamera(index);
         }
 
         private void cameraManagerToolStripMenuItem_Click(object sender, EventArgs e)

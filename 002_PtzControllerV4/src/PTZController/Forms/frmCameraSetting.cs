@@ -282,9 +282,13 @@ namespace PTZController.Forms
 
         private void btnNetworkTest_Click(object sender, EventArgs e)
         {
-            // The fields are copied into Setting first, so the connection test uses what is
-            // currently on screen.
+            // The fields are copied into a new camera, so the connection test uses what is
+            // currently on screen and Setting stays as it was until OK.
+            Camera camera = this.Setting;
+            this.Setting = new Camera { Properties = camera.Properties };
             DoSave();
+            Camera tested = this.Setting;
+            this.Setting = camera;
             Task.Factory.StartNew(()=>
                 {
                     Controller c = new Controller();
@@ -293,7 +297,7 @@ namespace PTZController.Forms
                     {
                         this.btnNetworkTest.Text = "Connecting...";
                         this.Cursor = Cursors.WaitCursor;
-                        c.Open(this.Setting);
+                        c.Open(tested);
                         // A GotoPreset command serves as the round trip that proves the camera
                         // answers.
                         c.SendCommand(PtzFunction.GotoPreset);
