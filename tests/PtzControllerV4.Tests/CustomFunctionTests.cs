@@ -38,7 +38,8 @@ namespace PtzControllerV4.Tests
                 using (MainWindow main = new MainWindow(options))
                 {
                     Assert.Equal("AUX1 On", main.Get<Alderel.Share.Controls.ctlSkinButton>("btnCustom7").Caption);
-                    main.Click("customFunction_Clicked", "btnCustom7");
+                    main.Call("customFunction_Clicked", main.Get<object>("btnCustom2"), new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0));
+                    main.Call("customFunction_Clicked", main.Get<object>("btnCustom7"), new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
                     main.Click("customFunction_Clicked", "btnCustom2");
                     main.Click("customFunction_Clicked", "btnCustom4");
                     main.Click("customFunction_Clicked", "btnCustom5");
@@ -64,8 +65,11 @@ namespace PtzControllerV4.Tests
             Configure options = MainWindow.Options(network);
             options.CustomItems[0].Function = Item(new RunProgramFunction { Program = "/bin/sh", CommandLine = "-c \"echo ran > " + output + "\"" });
             options.CustomItems[1].Function = Item(new CgiCmdFunction { Camera = network.Id, Command = "/axis-cgi/com/ptz.cgi?move=home" });
+            options.CustomItems[1].Hint = null;
             using (MainWindow main = new MainWindow(options))
             {
+                main.Click("customFuncButton_MouseEnter", "btnCustom2");
+                Assert.Contains("Send CGI command '/axis-cgi/com/ptz.cgi?move=home' to camera 'Net'", main.Get<ToolStripStatusLabel>("lblCommandText").Text);
                 main.Click("customFunction_Clicked", "btnCustom1");
                 main.Click("customFunction_Clicked", "btnCustom2");
                 Assert.True(request.Wait(5000));

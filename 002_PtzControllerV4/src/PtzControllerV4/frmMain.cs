@@ -908,8 +908,17 @@ namespace PtzControllerV4
             }
         }
 
+        /// <summary>
+        /// Click comes for every mouse button; only the left one runs the item, the right one
+        /// opens menuCustomFunctions.
+        /// </summary>
         private void customFunction_Clicked(object sender, EventArgs e)
         {
+            MouseEventArgs mouse = e as MouseEventArgs;
+            if (mouse != null && mouse.Button != MouseButtons.Left)
+            {
+                return;
+            }
             SetControlType(ControlType.Mouse);
             RunCustomItem(int.Parse((string)((Control)sender).Tag) - 1);
         }

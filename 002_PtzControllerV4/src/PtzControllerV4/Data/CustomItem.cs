@@ -520,6 +520,11 @@ namespace PtzControllerV4.Data
 				Param2 = value;
 			}
 		}
+		public override string FunctionText(List<Camera> cameras, ScanTrackCollection tracks)
+		{
+			Camera cam = cameras.Find(IsCameraMatch);
+			return string.Format("Send CGI command '{0}' to camera '{1}'",Command,cam != null ? cam.Name : " ");
+		}
 	}
 	public class RunProgramFunction : FunctionBase
 	{
