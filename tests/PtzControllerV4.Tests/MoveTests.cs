@@ -89,5 +89,21 @@ namespace PtzControllerV4.Tests
             raw = new byte[] { (byte)Direction.Down, 0, 63, (byte)Direction.ZoomOut, 255 };
             Assert.Equal(" Down: 100%,  Zooming Out: Constant Speed", Utilities.GetDirectionText(raw, 100, 64, 10));
         }
+
+        [Fact]
+        public void SkinSliderDraggedToANewValueRaisesValueChangedOnce()
+        {
+            Form form = new Form();
+            ctlSkinSlider slider = new ctlSkinSlider();
+            form.Controls.Add(slider);
+            form.Show();
+            int changes = 0;
+            slider.ValueChanged = delegate { changes++; };
+            typeof(ctlSkinSlider).GetMethod("ChangePosition", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(slider, new object[] { slider.PointToScreen(new System.Drawing.Point(113, 5)) });
+            Assert.NotEqual(0, slider.Value);
+            Assert.Equal(1, changes);
+            form.Close();
+        }
     }
 }

@@ -98,6 +98,8 @@ namespace Alderel.Share.Controls
 				}
 				drawFormat.LineAlignment = StringAlignment.Center;
 				e.Graphics.DrawString(m_caption, m_textFont, drawBrush, ClientRectangle, drawFormat);
+				drawBrush.Dispose();
+				drawFormat.Dispose();
 			}
 		}
 

@@ -122,11 +122,8 @@ namespace Alderel.Share.Controls
 					int new_value = MinValue + pos * (MaxValue - MinValue)/(ClientSize.Width - _slider.Width);
 					if(new_value != Value)
 					{
+						// The setter raises ValueChanged.
 						Value = new_value;
-						if(_valueChanged != null)
-						{
-							ValueChanged(this,new System.EventArgs());
-						}
 					}
 				}
 			}
