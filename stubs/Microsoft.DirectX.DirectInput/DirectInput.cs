@@ -110,7 +110,7 @@ namespace Microsoft.DirectX.DirectInput
         }
     }
 
-    public class Device
+    public class Device : IDisposable
     {
         private const int Centre = 32767;
         private bool _acquired;
@@ -140,6 +140,14 @@ namespace Microsoft.DirectX.DirectInput
         }
 
         public void Unacquire()
+        {
+            _acquired = false;
+        }
+
+        /// <summary>
+        /// The file holds nothing open; a disposed device is no longer acquired.
+        /// </summary>
+        public void Dispose()
         {
             _acquired = false;
         }

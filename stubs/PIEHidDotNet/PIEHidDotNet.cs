@@ -68,6 +68,22 @@ namespace PIEHidDotNet
             }
         }
 
+        /// <summary>
+        /// Stops reading the file and drops the handlers, until SetDataCallback registers one again.
+        /// </summary>
+        public void CloseInterface()
+        {
+            lock (_handlers)
+            {
+                _handlers.Clear();
+            }
+            if (_timer != null)
+            {
+                _timer.Dispose();
+                _timer = null;
+            }
+        }
+
         public int WriteData(byte[] data)
         {
             return data.Length <= WriteLength ? 0 : 1;

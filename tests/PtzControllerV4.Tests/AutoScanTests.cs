@@ -45,6 +45,7 @@ namespace PtzControllerV4.Tests
                 AutoScanTrack track = new AutoScanTrack();
                 track.Items.Add(new TourItem(cameras[0].Id, 4, new StaySpan(1, Alderel.Share.Data.SpanUnit.Second), "door"));
                 track.Items.Add(new TourItem(cameras[0].Id, 7, new StaySpan(1, Alderel.Share.Data.SpanUnit.Second), "gate"));
+                Assert.False(track == null);
                 frmAutoScan frm = Open(cameras, track);
                 Call(frm, "btnStart_ButtonClick");
                 DateTime start = DateTime.Now;

@@ -81,22 +81,33 @@ namespace PtzControllerV4.Tests
             using (MainWindow main = new MainWindow(MainWindow.Options(listener.Camera("Dome", 1))))
             {
                 listener.WaitFor(1, 500);
-                string tested = null;
+                string tested = null, button = null;
                 MainWindow.Answer<frmCameraSetting>(frm =>
                 {
                     MainWindow.Set(frm, "spinAddress", 5m);
                     MainWindow.Answer<Form>(f => f.DialogResult = DialogResult.OK, "MessageBoxForm");
-                    typeof(frmCameraSetting).GetMethod("btnNetworkTest_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
-                    tested = Hex(listener.WaitFor(7));
-                    for (int i = 0; i < 100 && Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"); i++)
+                    Control.CheckForIllegalCrossThreadCalls = true;
+                    try
                     {
-                        listener.WaitFor(int.MaxValue, 20);
+                        typeof(frmCameraSetting).GetMethod("btnNetworkTest_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                        tested = Hex(listener.WaitFor(7));
+                        for (int i = 0; i < 100 && Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"); i++)
+                        {
+                            listener.WaitFor(int.MaxValue, 20);
+                        }
                     }
+                    finally
+                    {
+                        Control.CheckForIllegalCrossThreadCalls = false;
+                    }
+                    listener.WaitFor(int.MaxValue, 100);
+                    button = MainWindow.Field<Button>(frm, "btnNetworkTest").Text;
                     frm.DialogResult = DialogResult.Cancel;
                 });
                 main.Get<ListView>("lstCameras").Items[0].Selected = true;
                 main.Click("lstCameras_DoubleClick", "lstCameras");
                 Assert.Equal("FF 05 00 07 00 01 0D", tested);
+                Assert.Equal("Test Connectivity", button);
                 Assert.Equal(1, main.Options().Cameras[0].Address);
                 main.Click("btnPreset_Click", "btnPreset2");
                 Assert.EndsWith("FF 01 00 07 00 02 0A", Hex(listener.WaitFor(14)));
@@ -111,8 +122,14 @@ namespace PtzControllerV4.Tests
             MainWindow.Set(frm, "editName", "Lobby");
             MainWindow.Field<RadioButton>(frm, "radNetwork").Checked = true;
             MainWindow.Set(frm, "txtNetIp", "127.0.0.1");
-            MainWindow.Set(frm, "txtNetPort", "8081");
+            MainWindow.Set(frm, "txtNetPort", "");
             MainWindow.Set(frm, "txtNetUser", "admin");
+            MainWindow.Answer<Form>(f => f.DialogResult = DialogResult.OK, "MessageBoxForm");
+            frm.DialogResult = DialogResult.OK;
+            frm.Close();
+            Assert.True(frm.Visible);
+            Assert.NotEqual("Lobby", frm.Setting.Name);
+            MainWindow.Set(frm, "txtNetPort", "8081");
             frm.DialogResult = DialogResult.OK;
             frm.Close();
             Assert.Equal(Camera.CameraType.Network, frm.Setting.Type);

@@ -23,7 +23,8 @@ namespace PtzControllerV4.Tests
             using (MainWindow main = new MainWindow(MainWindow.Options(camera.Camera("First", 1), camera.Camera("Second", 2))))
             {
                 string file = Path.GetTempFileName();
-                main.Call("ExportSetting", file);
+                Assert.False((bool)main.Call("ExportSetting", Path.GetTempPath()));
+                Assert.True((bool)main.Call("ExportSetting", file));
                 main.Options().Cameras.RemoveAt(1);
                 main.Options().Cameras[0].Name = "Renamed";
                 Assert.True((bool)main.Call("ImportSetting", file));

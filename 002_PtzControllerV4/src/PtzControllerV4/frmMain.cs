@@ -194,7 +194,10 @@ namespace PtzControllerV4
             }
             _controller.Close();
             _trayIcon.Visible = false;
-            XmlHelper.Save(_options, _configFile);
+            if (!XmlHelper.Save(_options, _configFile))
+            {
+                MessageBox.Show(string.Format("The setting can't be saved to {0}.", _configFile), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
@@ -260,9 +263,9 @@ namespace PtzControllerV4
             SaveFileDialog dlg = new SaveFileDialog();
             dlg.Filter = "Setting files (*.config)|*.config|All files (*.*)|*.*";
             dlg.FileName = ProductInfo.ConfigFile;
-            if (dlg.ShowDialog(this) == DialogResult.OK)
+            if (dlg.ShowDialog(this) == DialogResult.OK && !ExportSetting(dlg.FileName))
             {
-                ExportSetting(dlg.FileName);
+                MessageBox.Show(string.Format("The setting can't be saved to {0}.", dlg.FileName), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -276,9 +279,12 @@ namespace PtzControllerV4
             }
         }
 
-        private void ExportSetting(string fileName)
+        /// <summary>
+        /// Writes the settings to fileName; false when it can't be written.
+        /// </summary>
+        private bool ExportSetting(string fileName)
         {
-            XmlHelper.Save(_options, fileName);
+            return XmlHelper.Save(_options, fileName);
         }
 
         /// <summary>

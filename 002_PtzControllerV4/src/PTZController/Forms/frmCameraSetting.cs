@@ -65,6 +65,20 @@ namespace PTZController.Forms
             }
         }
 
+        /// <summary>
+        /// DoSave parses both port boxes; where one holds no number, says so and gives false.
+        /// </summary>
+        private bool CheckPorts()
+        {
+            int port;
+            if (int.TryParse(this.editPort.Text, out port) && int.TryParse(this.txtNetPort.Text, out port))
+            {
+                return true;
+            }
+            MessageBox.Show("Port number must be a number. ", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return false;
+        }
+
         private void DoSave()
         {
             this.Setting.Name = this.editName.Text;
@@ -187,13 +201,17 @@ namespace PTZController.Forms
 
         void frmCameraSetting_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The name is checked only when closing with OK. Cancelling the close keeps the dialog
-            // open with the user's input, and nothing is saved.
+            // The name and ports are checked only when closing with OK. Cancelling the close keeps
+            // the dialog open with the user's input, and nothing is saved.
             if (this.DialogResult == DialogResult.OK)
             {
                 if (string.IsNullOrEmpty(this.editName.Text))
                 {
                     MessageBox.Show("Camera name can't be empty. ", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    e.Cancel = true;
+                }
+                else if (!this.CheckPorts())
+                {
                     e.Cancel = true;
                 }
                 else
@@ -284,19 +302,24 @@ namespace PTZController.Forms
         {
             // The fields are copied into a new camera, so the connection test uses what is
             // currently on screen and Setting stays as it was until OK.
+            if (!this.CheckPorts())
+            {
+                return;
+            }
             Camera camera = this.Setting;
             this.Setting = new Camera { Properties = camera.Properties };
             DoSave();
             Camera tested = this.Setting;
             this.Setting = camera;
+            // The controls are changed on this thread only: the worker hands their reset back.
+            string old = btnNetworkTest.Text;
+            this.btnNetworkTest.Text = "Connecting...";
+            this.Cursor = Cursors.WaitCursor;
             Task.Factory.StartNew(()=>
                 {
                     Controller c = new Controller();
-                    string old = btnNetworkTest.Text;
                     try
                     {
-                        this.btnNetworkTest.Text = "Connecting...";
-                        this.Cursor = Cursors.WaitCursor;
                         c.Open(tested);
                         // A GotoPreset command serves as the round trip that proves the camera
                         // answers.
@@ -312,8 +335,11 @@ namespace PTZController.Forms
                         // The controller is closed and the button restored whether the test
                         // succeeded or threw.
                         c.Close();
-                        this.Cursor = this.DefaultCursor;
-                        this.btnNetworkTest.Text = old;
+                        this.BeginInvoke(new Action(() =>
+                        {
+                            this.Cursor = this.DefaultCursor;
+                            this.btnNetworkTest.Text = old;
+                        }));
                     }
                 });
         }

@@ -200,6 +200,8 @@ namespace PtzControllerV4.AutoScan
                 trackItem.Click += new EventHandler(trackItem_Click);
                 menuTrackPopUp.Items.Add(trackItem);
             }
+            fontValid.Dispose();
+            fontInvalid.Dispose();
         }
 
         private void frmAutoScan_Load(object sender, EventArgs e)

@@ -87,23 +87,23 @@ namespace PtzControllerV4.Data
 		#region equals
 		public static bool operator ==(AutoScanTrack col1, AutoScanTrack col2)
 		{
-			return col1.Equals(col2);
+			return Equals(col1, col2);
 		}
 
 		public static bool operator !=(AutoScanTrack col1, AutoScanTrack col2)
 		{
-			return !col1.Equals(col2);
+			return !Equals(col1, col2);
 		}
 
 		/// <summary>
 		/// Compares only the stop list in order; name, mode, speed and id are ignored. A null or
-		/// other type throws.
+		/// other type is not equal.
 		/// </summary>
 		public override bool Equals(object obj)
 		{
 			AutoScanTrack queue = obj as AutoScanTrack;
 			bool equals = false;
-			if (Items.Count != queue.Items.Count)
+			if ((object)queue == null || Items.Count != queue.Items.Count)
 			{
 				return equals;
 			}
@@ -138,11 +138,10 @@ namespace PtzControllerV4.Data
 			try
 			{
 				XmlSerializer ser = new XmlSerializer(typeof(AutoScanTrack));
-				TextReader reader = new StreamReader(fileName);
-                res = (AutoScanTrack)ser.Deserialize(reader);
-				// Skipped when deserialization throws, leaving the file open until the reader is
-				// collected.
-				reader.Close();
+				using (TextReader reader = new StreamReader(fileName))
+				{
+					res = (AutoScanTrack)ser.Deserialize(reader);
+				}
 			}
 			catch (Exception)
 			{
@@ -159,9 +158,10 @@ namespace PtzControllerV4.Data
 		{
 			XmlSerializer ser = new XmlSerializer(typeof(AutoScanTrack));
 			// Overwrites an existing file; errors are passed to the caller, unlike Load.
-			TextWriter writer = new StreamWriter(fileName);
-			ser.Serialize(writer, this);
-			writer.Close();
+			using (TextWriter writer = new StreamWriter(fileName))
+			{
+				ser.Serialize(writer, this);
+			}
 		}
 		#endregion
 		#region IInputOutput Members

@@ -95,20 +95,20 @@ namespace Alderel.Share.Data
 
 		public static bool operator ==(StaySpan sp1, StaySpan sp2)
 		{
-            // Throws when the left side is null, so compare to null with ReferenceEquals.
-            return sp1.Equals(sp2);
+            // Two nulls are equal; one null is not.
+            return Equals(sp1, sp2);
 		}
 
 		public static bool operator !=(StaySpan sp1, StaySpan sp2)
 		{
-            return !sp1.Equals(sp2);
+            return !Equals(sp1, sp2);
 		}
 
 		public override bool Equals(object obj)
 		{
 			StaySpan span = obj as StaySpan;
-			// Throws when obj is null or not a StaySpan, since the as cast then gives null.
-			return Value == span.Value && Unit == span.Unit;
+			// A null obj or another type gives null here and is not equal.
+			return (object)span != null && Value == span.Value && Unit == span.Unit;
 		}
 
 		public override int GetHashCode()

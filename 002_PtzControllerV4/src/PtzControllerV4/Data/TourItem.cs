@@ -76,20 +76,20 @@ namespace PtzControllerV4.Data
 		}
 		public static bool operator ==(TourItem it1, TourItem it2)
 		{
-			// Throws when the left side is null.
-			return it1.Equals(it2);
+			// Two nulls are equal; one null is not.
+			return Equals(it1, it2);
 		}
 
 		public static bool operator !=(TourItem it1, TourItem it2)
 		{
-            return !it1.Equals(it2);
+            return !Equals(it1, it2);
 		}
 
 		public override bool Equals(object obj)
 		{
 			TourItem item = obj as TourItem;
-			// Comments take no part in equality; a null obj throws.
-			return Camera == item.Camera && Preset == item.Preset && Span == item.Span;
+			// Comments take no part in equality; a null obj or another type is not equal.
+			return (object)item != null && Camera == item.Camera && Preset == item.Preset && Span == item.Span;
 		}
 
 		public TourItem Clone()
@@ -110,10 +110,10 @@ namespace PtzControllerV4.Data
 			return new string[]{this.Camera.ToString(),this.Preset.ToString(),this.Span.ToString(),this.Comments};
 		}
 		/// <summary>
-		/// Base hash per instance, so items equal by Equals may hash differently.
+		/// Made of what Equals compares, so equal items hash alike.
 		/// </summary>
 		public override int GetHashCode(){
-			return base.GetHashCode();
+			return Camera.GetHashCode() ^ Preset ^ ((object)Span == null ? 0 : Span.GetHashCode());
 		}
 		#endregion
 	}

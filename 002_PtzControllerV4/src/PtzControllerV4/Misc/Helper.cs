@@ -162,6 +162,7 @@ namespace PtzControllerV4.Misc
 				GraphicsPath gPath = CalculateControlGraphicsPath(bitmap);
 
 				form.Region = new Region(gPath);
+				gPath.Dispose();
 			}
 			else if (control is Button)
 			{
@@ -174,6 +175,7 @@ namespace PtzControllerV4.Misc
 				GraphicsPath gPath = CalculateControlGraphicsPath(bitmap);
 
 				button.Region = new Region(gPath);
+				gPath.Dispose();
 			}
 		}
 
@@ -188,7 +190,9 @@ namespace PtzControllerV4.Misc
 			var bm = new Bitmap(image);
 			GraphicsPath gPath = CalculateControlGraphicsPath(bm);
 			bm.Dispose();
-			return new Region(gPath);
+			Region region = new Region(gPath);
+			gPath.Dispose();
+			return region;
 		}
 
 		/// <summary>
@@ -290,8 +294,9 @@ namespace PtzControllerV4.Misc
 					throw new Exception("Wrong Format");
 				}
 
-				// Values above 255 are rejected as well, so each token must fit in one byte.
-				if (v > 255)
+				// Values above 255, and eight digits read as a negative int, are rejected as well,
+				// so each token must fit in one byte.
+				if (v < 0 || v > 255)
 				{
 					throw new Exception("Wrong Format");
 				}

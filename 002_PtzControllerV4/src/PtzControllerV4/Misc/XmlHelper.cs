@@ -12,7 +12,8 @@ namespace PtzControllerV4.Misc
 		/// <typeparam name="T">Type of the data object</typeparam>
 		/// <param name="data">The data.</param>
 		/// <param name="path">The path.</param>
-		public static void Save<T>(T data, string path)
+		/// <returns>false when the file couldn't be written</returns>
+		public static bool Save<T>(T data, string path)
 		{
 			TextWriter tw = null;
 
@@ -21,12 +22,13 @@ namespace PtzControllerV4.Misc
 				var xs = new XmlSerializer(typeof(T));
 				// StreamWriter overwrites any existing file.
 				tw = new StreamWriter(path);
-				// Any failure, from serializer creation or writing, is swallowed, so the caller
-				// gets no sign that the save failed.
+				// Any failure, from serializer creation or writing, gives false to the caller.
 				xs.Serialize(tw, data);
+				return true;
 			}
 			catch (Exception)
 			{
+				return false;
 			}
 			finally
 			{

@@ -232,10 +232,11 @@ namespace Alderel.PTZ.Joystick
                 try
                 {
                     XmlReader reader = XmlReader.Create(filename);
-                    LoadCfg(reader);
+                    bool loaded = LoadCfg(reader);
                     // The reader is not closed when LoadCfg throws, but the inner overload catches
                     // its own exceptions, so this line is reached in that case.
                     reader.Close();
+                    return loaded;
 
                 }
                 catch (Exception ex)
@@ -252,7 +253,8 @@ namespace Alderel.PTZ.Joystick
         /// 存檔設定
         /// </summary>
         /// <param name="strPathName"></param>
-        public void SaveConfig(string strPathName)
+        /// <returns>false when the settings couldn't be serialized</returns>
+        public bool SaveConfig(string strPathName)
         {
             XmlWriterSettings xws1 = new XmlWriterSettings();
             xws1.Indent = true;
@@ -260,9 +262,10 @@ namespace Alderel.PTZ.Joystick
             // XmlWriter.Create throws when the path cannot be opened; Save only catches errors
             // that happen during serialization.
             XmlWriter writer = XmlWriter.Create(strPathName, xws1);
-            Save(writer);
+            bool saved = Save(writer);
             writer.Flush();
             writer.Close();
+            return saved;
         }
 
         /// <summary>

@@ -259,6 +259,7 @@ namespace Alderel.PTZ.Joystick
         public override void Close()
         {
             _device.Unacquire();
+            _device.Dispose();
         }
 
         public override Guid GetJoystickId()
@@ -397,6 +398,9 @@ namespace Alderel.PTZ.Joystick
             if (_device != null)
             {
                 _device.SetupInterface(false);
+                // Twelve buttons match the twelve bits that HandlePIEHidData unpacks from
+                // bytes 3..6 of each report; they exist before the first report can arrive.
+                mButtons = new byte[12];
                 // A data callback is registered for each of the two filter types passed here, so
                 // HandlePIEHidData receives input.
                 _device.SetDataCallback(this, (DataCallbackFilterType)1);
@@ -409,11 +413,6 @@ namespace Alderel.PTZ.Joystick
                 readBuffer[0] = (byte)0;
                 readBuffer[1] = (byte)177;
                 _device.WriteData(readBuffer);
-
-                // Twelve buttons match the twelve bits that HandlePIEHidData unpacks from
-                // data[3..6].
-                mButtons = new byte[12];
-
             }
 
             return (_device != null);
@@ -427,7 +426,7 @@ namespace Alderel.PTZ.Joystick
 
         public override void Close()
         {
-            
+            _device.CloseInterface();
         }
 
         /// <summary>
@@ -539,24 +538,24 @@ namespace Alderel.PTZ.Joystick
                 {
                     // Buttons are laid out in the report by column: bit n of bytes 3-6 gives
                     // buttons 4n..4n+3.
-                    mButtons[0] = GetBitValue(data[3], 0);
-                    mButtons[1] = GetBitValue(data[4], 0);
-                    mButtons[2] = GetBitValue(data[5], 0);
-                    mButtons[3] = GetBitValue(data[6], 0);
-                    mButtons[4] = GetBitValue(data[3], 1);
-                    mButtons[5] = GetBitValue(data[4], 1);
-                    mButtons[6] = GetBitValue(data[5], 1);
-                    mButtons[7] = GetBitValue(data[6], 1);
-                    mButtons[8] = GetBitValue(data[3], 2);
-                    mButtons[9] = GetBitValue(data[4], 2);
-                    mButtons[10] = GetBitValue(data[5], 2);
-                    mButtons[11] = GetBitValue(data[6], 2);
+                    mButtons[0] = GetBitValue(buffer[3], 0);
+                    mButtons[1] = GetBitValue(buffer[4], 0);
+                    mButtons[2] = GetBitValue(buffer[5], 0);
+                    mButtons[3] = GetBitValue(buffer[6], 0);
+                    mButtons[4] = GetBitValue(buffer[3], 1);
+                    mButtons[5] = GetBitValue(buffer[4], 1);
+                    mButtons[6] = GetBitValue(buffer[5], 1);
+                    mButtons[7] = GetBitValue(buffer[6], 1);
+                    mButtons[8] = GetBitValue(buffer[3], 2);
+                    mButtons[9] = GetBitValue(buffer[4], 2);
+                    mButtons[10] = GetBitValue(buffer[5], 2);
+                    mButtons[11] = GetBitValue(buffer[6], 2);
                     // DXJoyStick的X,Y,RX,RY，對應到XK-12的呼叫方式，將在scanner呼叫之前調整過來
                     // 調整方式為將值放大256倍
-                    _AxisX = GetAxisValue(data[7]) * 256;       // 因為要模擬成DXJoyStick，整個輸出要一致化
-                    _AxisY = GetAxisValue(data[8]) * 256;
+                    _AxisX = GetAxisValue(buffer[7]) * 256;       // 因為要模擬成DXJoyStick，整個輸出要一致化
+                    _AxisY = GetAxisValue(buffer[8]) * 256;
                     _AxisU = 0;
-                    _AxisR = data[9] * 256;         // R值只輸出256區隔，JoyStick原始輸出應該是256*256
+                    _AxisR = buffer[9] * 256;         // R值只輸出256區隔，JoyStick原始輸出應該是256*256
                     _AxisZ = 0;
 
                     long secondCounter = ((buffer[13] * 0x1000000 + buffer[14] * 0x10000 + buffer[15] * 0x100 + buffer[16]) / 1000L);

@@ -77,6 +77,7 @@ namespace Alderel.PTZ.Joystick
 			// fill the region with a light yellow to represent the pane
 			SolidBrush uyBrush = new SolidBrush(Color.LightYellow);
 			g.FillRectangle(uyBrush, this.ClientRectangle);
+			uyBrush.Dispose();
 
 			float markX = -1;
 			float markY = -1;

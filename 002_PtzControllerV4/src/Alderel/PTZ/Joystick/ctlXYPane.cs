@@ -77,6 +77,7 @@ namespace Alderel.PTZ.Joystick
 			g.SmoothingMode = SmoothingMode.AntiAlias;
 			SolidBrush uyBrush = new SolidBrush(Color.LightYellow);
 			g.FillRectangle(uyBrush, this.ClientRectangle);
+			uyBrush.Dispose();
 			
 			Rectangle rcArea = this.ClientRectangle;
 			rcArea.Inflate(-4, -4);
@@ -96,6 +97,7 @@ namespace Alderel.PTZ.Joystick
 			uyPen.DashStyle = DashStyle.DashDot;
 			g.DrawLine(uyPen, rcArea.Left, yCenter, rcArea.Right, yCenter);
 			g.DrawLine(uyPen, xCenter, rcArea.Top, xCenter, rcArea.Bottom);
+			uyPen.Dispose();
 
 			// draw a red ball at the current position
 			float x = (float)rcArea.X + ((float)_valueX * (float)rcArea.Width / (float)AxisMax);
