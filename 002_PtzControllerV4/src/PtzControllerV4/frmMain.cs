@@ -1147,7 +1147,7 @@ namespace PtzControllerV4
             }
             StopAutoScanTrack();
             AutoScanTrack track = _options.Tracks.Tracks.Find(t => t.Id == trackId);
-            if ((object)track == null)
+            if (track == null)
             {
                 AddError("The auto scan track doesn't exist.");
                 return;

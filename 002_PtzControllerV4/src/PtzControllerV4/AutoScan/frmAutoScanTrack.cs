@@ -134,7 +134,7 @@ namespace PtzControllerV4.AutoScan
         private void btnAddItem_Click(object sender, EventArgs e)
         {
             TourItem item = EditedItem();
-            if ((object)item != null)
+            if (item != null)
             {
                 mTrack.Items.Add(item);
                 LoadItems(mTrack.Items.Count - 1);
@@ -145,7 +145,7 @@ namespace PtzControllerV4.AutoScan
         {
             int index = SelectedItem;
             TourItem item = index >= 0 ? EditedItem() : null;
-            if ((object)item != null)
+            if (item != null)
             {
                 mTrack.Items[index] = item;
                 LoadItems(index);
