@@ -9,16 +9,12 @@ using PtzControllerV4.AutoScan;
 using PtzControllerV4.Data;
 using SplitButtonDemo;
 using Xunit;
+using static PtzControllerV4.Tests.CameraListener;
 
 namespace PtzControllerV4.Tests
 {
     public class AutoScanTests
     {
-        private static string Hex(byte[] bytes)
-        {
-            return BitConverter.ToString(bytes).Replace('-', ' ');
-        }
-
         private static frmAutoScan Open(List<Camera> cameras, AutoScanTrack track)
         {
             frmAutoScan frm = new frmAutoScan();

@@ -7,16 +7,12 @@ using ALDEREL.PTZ.Core;
 using Alderel.PTZ.Core.Data;
 using PTZController.Forms;
 using Xunit;
+using static PtzControllerV4.Tests.CameraListener;
 
 namespace PtzControllerV4.Tests
 {
     public class CameraCoreTests
     {
-        private static string Hex(byte[] bytes)
-        {
-            return BitConverter.ToString(bytes).Replace('-', ' ');
-        }
-
         [Theory]
         [InlineData(PtzFunction.PanRight, new[] { 0x20 }, "FF 01 00 02 20 00 23")]
         [InlineData(PtzFunction.UpLeft, new[] { 0x10, 0x3F }, "FF 01 00 0C 10 3F 5C")]

@@ -8,16 +8,12 @@ using Alderel.PTZ.Core.Data;
 using PtzControllerV4.Data;
 using PtzControllerV4.Misc;
 using Xunit;
+using static PtzControllerV4.Tests.CameraListener;
 
 namespace PtzControllerV4.Tests
 {
     public class CustomFunctionTests
     {
-        private static string Hex(byte[] bytes)
-        {
-            return BitConverter.ToString(bytes).Replace('-', ' ');
-        }
-
         private static FunctionItem Item(FunctionBase function)
         {
             return new FunctionItem(function);

@@ -3,6 +3,7 @@ using System.IO;
 using Alderel.PTZ.Joystick;
 using Alderel.Share;
 using Xunit;
+using static PtzControllerV4.Tests.CameraListener;
 
 namespace PtzControllerV4.Tests
 {
@@ -96,13 +97,13 @@ namespace PtzControllerV4.Tests
                     Assert.True(main.Get<System.Windows.Forms.ToolStripMenuItem>("disconnectToolStripMenuItem").Enabled);
                     camera.WaitFor(1, 500);
                     File.WriteAllText(state, "X=65535\nY=32767\nButtons=0 0 0 0\n");
-                    Assert.StartsWith("FF 01 00 02", BitConverter.ToString(camera.WaitFor(7)).Replace('-', ' '));
+                    Assert.StartsWith("FF 01 00 02", Hex(camera.WaitFor(7)));
                     Assert.True(main.Get<System.Windows.Forms.ToolStripStatusLabel>("lblControlByJoystick").Enabled);
                     File.WriteAllText(state, "X=32767\nY=32767\nButtons=0 1 0 0\n");
                     string sent = "";
                     for (int i = 0; i < 40 && !sent.Contains("FF 01 00 07 00 02 0A"); i++)
                     {
-                        sent = BitConverter.ToString(camera.WaitFor(int.MaxValue, 100)).Replace('-', ' ');
+                        sent = Hex(camera.WaitFor(int.MaxValue, 100));
                     }
                     Assert.Contains("FF 01 00 07 00 02 0A", sent);
                     main.Click("disconnectToolStripMenuItem_Click", "disconnectToolStripMenuItem");

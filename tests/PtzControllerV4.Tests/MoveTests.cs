@@ -4,16 +4,12 @@ using ALDEREL.PTZ.Core;
 using Alderel.Share.Controls;
 using PtzControllerV4.Misc;
 using Xunit;
+using static PtzControllerV4.Tests.CameraListener;
 
 namespace PtzControllerV4.Tests
 {
     public class MoveTests
     {
-        private static string Hex(byte[] bytes)
-        {
-            return BitConverter.ToString(bytes).Replace('-', ' ');
-        }
-
         [Fact]
         public void PanLeftPressAndReleaseSendMoveAndStop()
         {

@@ -5,16 +5,12 @@ using Alderel.PTZ.Core.Data;
 using PtzControllerV4.Data;
 using PtzControllerV4.Misc;
 using Xunit;
+using static PtzControllerV4.Tests.CameraListener;
 
 namespace PtzControllerV4.Tests
 {
     public class PresetTests
     {
-        private static string Hex(byte[] bytes)
-        {
-            return BitConverter.ToString(bytes).Replace('-', ' ');
-        }
-
         [Fact]
         public void GoToPresetButtonAndTrayItemGoToTheirPresets()
         {

@@ -102,6 +102,14 @@ namespace PtzControllerV4.Tests
             }
         }
 
+        /// <summary>
+        /// Bytes as the camera stand-in prints them: "FF 01 00 …".
+        /// </summary>
+        public static string Hex(byte[] bytes)
+        {
+            return BitConverter.ToString(bytes).Replace('-', ' ');
+        }
+
         public void Clear()
         {
             lock (_received)
